@@ -380,7 +380,7 @@ namespace GARVOVAN
 
         public void SaveFile()
         {
-            string FilePath = Mfunction.currentpath + "\\Temp\\AccessControl_" + DieName + ".xml";
+            string FilePath = Mfunction.currentpath + "\\temp\\AccessControl_" + DieName + ".xml";
             FileStream file;
             try
             {

@@ -354,9 +354,7 @@ namespace GARVOVAN
             // name or no register.
             if (String.IsNullOrEmpty(DieName) | _Address.Count == 0)
                 return;
-            // Windows paths ignore case, so "Temp" here and "temp" in OpenFile name the same
-            // folder.
-            String filepath = Mfunction.currentpath + "\\Temp\\ProductStorage_" + DieName + ".xml";
+            String filepath = Mfunction.currentpath + "\\temp\\ProductStorage_" + DieName + ".xml";
             FileStream fs;
 
             try

@@ -1,0 +1,33 @@
+using System;
+using Microsoft.VisualBasic;
+
+namespace GARVOVAN
+{
+    /// <summary>
+    /// The program's shared state and helpers (the VB module Globals). Declared in GARVOVAN, it
+    /// takes precedence over Microsoft.VisualBasic.Globals for the files of this namespace.
+    /// </summary>
+    public static class Globals
+    {
+        /// <summary>Folder of the CIPS scripts, with a trailing backslash.</summary>
+        public static string CipsScriptDir = Mfunction.currentpath + "\\Scripts\\";
+
+        /// <summary>Reads what BooleanToString writes ("True"/"False"), in any case, and "1"/"0".</summary>
+        public static bool GetBoolean(string text)
+        {
+            text = Strings.Trim(text);
+            return string.Equals(text, "True", StringComparison.OrdinalIgnoreCase) || text == "1";
+        }
+
+        public static string BooleanToString(bool value)
+        {
+            return value ? "True" : "False";
+        }
+
+        /// <summary>The XML declaration written before a saved document's body.</summary>
+        public static string XMLHeader()
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?>";
+        }
+    }
+}
