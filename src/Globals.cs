@@ -9,6 +9,33 @@ namespace GARVOVAN
     /// </summary>
     public static class Globals
     {
+        /// <summary>The loaded dies; DieCurrent is the one in use.</summary>
+        public static DiesBLO DieBuf = new DiesBLO();
+
+        /// <summary>The current die (DieBuf.DieCurrent).</summary>
+        public static DieBLO Die
+        {
+            get { return DieBuf.DieCurrent; }
+        }
+
+        /// <summary>The tiles of the current die.</summary>
+        public static TilesBLO TileBuf
+        {
+            get { return DieBuf.DieCurrent.tiles; }
+        }
+
+        /// <summary>The tile whose settings the settings tab shows.</summary>
+        public static TileBLO TileCurrent;
+
+        /// <summary>The power-sequence branches of the current die.</summary>
+        public static clsTilesBranches temp = new clsTilesBranches();
+
+        /// <summary>Set when an option choice changed a register byte; UpdateAllCombo clears it.</summary>
+        public static bool CtrByteChange;
+
+        /// <summary>0 lays the settings out in two columns, anything else in one.</summary>
+        public static int GraphSignal;
+
         /// <summary>Folder of the CIPS scripts, with a trailing backslash.</summary>
         public static string CipsScriptDir = Mfunction.currentpath + "\\Scripts\\";
 

@@ -37,3 +37,17 @@ namespace GARVOVAN {
         }
     }
 }
+
+namespace GARVOVAN {
+    /// <summary>One bit of a register byte: its name and position (0 for bit 0).</summary>
+    public class Sbit {
+        public string name;
+        public int position;
+
+        public void copyto(ref Sbit des) {
+            des = new Sbit();
+            des.name = this.name;
+            des.position = this.position;
+        }
+    }
+}
