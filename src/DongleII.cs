@@ -353,7 +353,7 @@ namespace GARVOVAN
 		/// <summary>
 		/// Bit INDEX of IOA. An index outside 0 to 7 reads false, and writes to it are ignored.
 		/// </summary>
-		[IndexerName("IOA")]
+		[IndexerName("IOABit")]
 		public bool this[int INDEX]
 		{
 			get

@@ -36,6 +36,12 @@ namespace GARVOVAN
         /// <summary>0 lays the settings out in two columns, anything else in one.</summary>
         public static int GraphSignal;
 
+        /// <summary>Unlocks the USB speed and I2C clock choices of FrmI2CSetting.</summary>
+        public static bool glb_stt_unlock;
+
+        /// <summary>The display level; the technical password (FrmLogin) sets 0.</summary>
+        public static int glbDisplayLevel = 1;
+
         /// <summary>Folder of the CIPS scripts, with a trailing backslash.</summary>
         public static string CipsScriptDir = Mfunction.currentpath + "\\Scripts\\";
 

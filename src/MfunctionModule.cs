@@ -31,6 +31,12 @@ namespace GARVOVAN
         /// <summary>0 scans for the chip; i + 1 uses the i-th I2C address of the die.</summary>
         public static int I2CMode = 0;
 
+        /// <summary>The Dongle II USB link.</summary>
+        public static USBDevice USBDEVICE = new USBDevice();
+
+        /// <summary>The FT232H I2C adapter.</summary>
+        public static FT232Device FT232DEVICE = new FT232Device();
+
         public static readonly byte[] Pow2 = { 1, 2, 4, 8, 16, 32, 64, 128 };
 
         static Mfunction()

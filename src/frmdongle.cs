@@ -18,6 +18,7 @@ namespace GARVOVAN
 			Paint += Frmdongle_Paint;
 			SWs = new ListPairLine();
 			InitializeComponent();
+			Controls.Add(new Port { Location = new Point(475, 47), PortName = "IOA", Caption = "Port A" });
 		}
 
 		private void Frmdongle_Load(object sender, EventArgs e)
