@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using Microsoft.VisualBasic;
 
 namespace GARVOVAN
@@ -44,6 +46,21 @@ namespace GARVOVAN
 
         /// <summary>Folder of the CIPS scripts, with a trailing backslash.</summary>
         public static string CipsScriptDir = Mfunction.currentpath + "\\Scripts\\";
+
+        /// <summary>The power-on choices: "OFF" and the X of each CipsPowerOn_X.xml script.</summary>
+        public static List<string> CipsPoweron
+        {
+            get
+            {
+                List<string> choices = new List<string> { "OFF" };
+                foreach (string path in Directory.GetFiles(CipsScriptDir, "CipsPowerOn_*.xml"))
+                {
+                    choices.Add(Path.GetFileNameWithoutExtension(path).Substring("CipsPowerOn_".Length));
+                }
+                choices.Sort(1, choices.Count - 1, StringComparer.Ordinal);
+                return choices;
+            }
+        }
 
         /// <summary>Reads what BooleanToString writes ("True"/"False"), in any case, and "1"/"0".</summary>
         public static bool GetBoolean(string text)
