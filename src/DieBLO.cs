@@ -20,6 +20,8 @@ namespace GARVOVAN
         public StdBusesBLO stdBuses = new StdBusesBLO();
         public dfSettingsBLO dfSettings;
         public TilesBLO tiles = new TilesBLO();
+        /// <summary>How the product's pins connect to the dongle, one line each.</summary>
+        public List<string> connections = new List<string>();
 
         /// <summary>The folder of the die and tile files.</summary>
         public static string DataDir
@@ -65,10 +67,15 @@ namespace GARVOVAN
                 dfSettings = new dfSettingsBLO();
                 dfSettings.addnode(node, tiles);
             }
+            foreach (XmlNode connection in root.SelectNodes("./connections/Connection"))
+            {
+                connections.Add(connection.InnerText);
+            }
             if (tiles.Item.Count > 0)
             {
                 tiles.Item[0].Summary.UpdateAllCombo();
             }
+            FEGlobal.LoadFE(this);
         }
     }
 

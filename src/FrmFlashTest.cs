@@ -113,11 +113,10 @@ namespace GARVOVAN
             FEGlobal.FlashTime = Convert.ToInt32(Math.Round(Conversion.Val(TbTflash.Text)));
             FEGlobal.EraseTime = Convert.ToInt32(Math.Round(Conversion.Val(tbTerase.Text)));
             FEGlobal.EraseVoltage = Conversion.Val(tbvErase.Text);
-            // Each test-mode value must come out of Val between 0 and 255, or Convert.ToByte
-            // throws OverflowException.
-            FEGlobal.BTM_address = Convert.ToByte(Conversion.Val(Tbtestmodeaddress.Text));
-            FEGlobal.BTM_Flash = Convert.ToByte(Conversion.Val(tbtestmodeflash.Text));
-            FEGlobal.BTM_Loadrom = Convert.ToByte(Conversion.Val(tbtestmodeloadrom.Text));
+            // The test-mode values are hex text, as in FrmFlashEraseonly.
+            FEGlobal.BTM_address = Mfunction.HEX_TO_DEC(Tbtestmodeaddress.Text);
+            FEGlobal.BTM_Flash = Mfunction.HEX_TO_DEC(tbtestmodeflash.Text);
+            FEGlobal.BTM_Loadrom = Mfunction.HEX_TO_DEC(tbtestmodeloadrom.Text);
             FEGlobal.Store = true;
             int loopTax = Ncycle;
             for (int K = 1, loopTo = loopTax; K <= loopTo; K++)

@@ -38,6 +38,9 @@ namespace GARVOVAN
         /// <summary>0 lays the settings out in two columns, anything else in one.</summary>
         public static int GraphSignal;
 
+        /// <summary>The access-control settings of the current die.</summary>
+        public static AccessControlStorage ACStorage = new AccessControlStorage();
+
         /// <summary>Unlocks the USB speed and I2C clock choices of FrmI2CSetting.</summary>
         public static bool glb_stt_unlock;
 

@@ -32,7 +32,6 @@ namespace GARVOVAN
         // NOTE: The following procedure is required by the Windows Form Designer
         // It can be modified using the Windows Form Designer.  
         // Do not modify it using the code editor.
-        [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {

@@ -25,9 +25,16 @@ namespace GARVOVAN
         private byte internalAddress;
         private byte externalAddress;
 
-        /// <summary>The chip under test: its I2C addresses and one register file per address.</summary>
+        /// <summary>
+        /// The chip under test: its I2C addresses, its registers and its flash. Its test-mode
+        /// register takes 0xE0 (flash test mode: a flash pulse of 5 V or more on the FE pin stores
+        /// the registers in flash, an erase pulse blanks the flash), 0xF0 (the registers load from
+        /// flash) or 0 (normal).
+        /// </summary>
         public List<byte> ChipAddresses = new List<byte> { 0x25, 0x26 };
         public readonly Dictionary<int, byte> ChipRegisters = new Dictionary<int, byte>();
+        public readonly Dictionary<int, byte> ChipFlash = new Dictionary<int, byte>();
+        public const byte TestModeRegister = 0x0A;
 
         /// <summary>The levels that the outside world drives on each port's input pins (port 4 bits 2-5: board version strap 1).</summary>
         public readonly byte[] InputLevels = { 0, 0, 0, 0, 0x04 };
@@ -45,6 +52,31 @@ namespace GARVOVAN
         public void WritePort(byte port, byte value)
         {
             latch[port] = value;
+            ChipPulse();
+        }
+
+        /// <summary>What a voltage on the FE pin does to the chip in flash test mode.</summary>
+        private void ChipPulse()
+        {
+            byte mode;
+            if (Vdd <= 0 || !ChipRegisters.TryGetValue(TestModeRegister, out mode) || mode != 0xE0)
+            {
+                return;
+            }
+            if (FEPinVolts <= -5)
+            {
+                foreach (KeyValuePair<int, byte> register in ChipRegisters)
+                {
+                    if (register.Key != TestModeRegister)
+                    {
+                        ChipFlash[register.Key] = register.Value;
+                    }
+                }
+            }
+            else if (FEPinVolts >= 5)
+            {
+                ChipFlash.Clear();
+            }
         }
 
         public void WritePortConfig(byte port, byte value)
@@ -114,6 +146,7 @@ namespace GARVOVAN
                 return false;
             }
             boost[reg] = value;
+            ChipPulse();
             return true;
         }
 
@@ -147,6 +180,15 @@ namespace GARVOVAN
                 return false;
             }
             ChipRegisters[reg] = value;
+            if (reg == TestModeRegister && value == 0xF0)
+            {
+                ChipRegisters.Clear();
+                foreach (KeyValuePair<int, byte> cell in ChipFlash)
+                {
+                    ChipRegisters[cell.Key] = cell.Value;
+                }
+                ChipRegisters[reg] = value;
+            }
             return true;
         }
 

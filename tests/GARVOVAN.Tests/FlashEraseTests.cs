@@ -1,0 +1,156 @@
+using System.Linq;
+using GARVOVAN;
+using GARVOVAN.My;
+using Xunit;
+
+namespace GARVOVAN.Tests
+{
+    public class FlashEraseTests
+    {
+        /// <summary>Adds a step in the process window and chooses its type in the step editor, as a user does.</summary>
+        private static void AddStep(FrmFlashProcess window, bool erase, string step)
+        {
+            (erase ? window.ToEraseProcessToolStripMenuItem : window.InsertToolStripMenuItem).PerformClick();
+            var panel = erase ? window.PanErase : window.PanFlash;
+            var row = (ProcessItem)panel.Controls[panel.Controls.Count - 1];
+            var edit = new FrmProcessEdit { FE = row };
+            edit.Show();
+            edit.SetType();
+            edit.CbnType.SelectedIndex = FEGlobal.StepIndex(step);
+            edit.BtOK.PerformClick();
+        }
+
+        /// <summary>The sample die, the dongle, the data from the data window and both processes built in the process window.</summary>
+        internal static FrmFlashProcess BuildProcesses()
+        {
+            ModelTests.LoadSample();
+            DongleTests.ResetDongle();
+            Usbs.TMaddress = -1;
+            var data = MyProject.Forms.FrmDatasetting;
+            data.Show();
+            data.setup();
+            data.btnOK.PerformClick();
+            FEGlobal.FlashVoltage = 8;
+            FEGlobal.FlashTime = 2;
+            FEGlobal.EraseVoltage = 10;
+            FEGlobal.EraseTime = 2;
+            var window = MyProject.Forms.FrmFlashProcess;
+            window.Show();
+            foreach (string step in new[] { "Turn on VDD", "Get I2C", "To Flash Testmode", "Set Flash Voltage to FL pin", "To Load ROM", "To Check Flash", "To Zero Testmode" })
+            {
+                AddStep(window, false, step);
+            }
+            foreach (string step in new[] { "To Flash Testmode", "Set Erase Voltage to SCL pin", "To Load ROM", "To Check Blank", "To Zero Testmode" })
+            {
+                AddStep(window, true, step);
+            }
+            return window;
+        }
+
+        [Fact]
+        public void BuiltProcessesFlashTheDataIntoTheChipCheckItAndEraseIt()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            string err = "";
+            Assert.True(FEGlobal.CheckFlashProcess(ref err), err);
+            FEGlobal.StrTemp = "";
+            Assert.True(FEGlobal.Flash(), FEGlobal.StrTemp);
+            Assert.Equal(0x25, Usbs.TMaddress);
+            Assert.Equal(0xA5, Mfunction.USBDEVICE.ChipFlash[0x11]);
+            Assert.Equal(FEGlobal.ByteAddress.Count, Mfunction.USBDEVICE.ChipFlash.Count);
+
+            FEGlobal.ByteValue[1] = 0x5A;
+            FEGlobal.StrTemp = "";
+            Assert.False(FEGlobal.RunStep("To Check Flash"));
+            Assert.Contains("11: read A5, expected 5A", FEGlobal.StrTemp);
+
+            Assert.True(FEGlobal.Erases(), FEGlobal.StrTemp);
+            Assert.Empty(Mfunction.USBDEVICE.ChipFlash);
+            Assert.Equal(0, Usbs.Usb.i2cRead(0x25, 0x11));
+            Assert.True(Usbs.Usb.SW_ExternalI2C);
+            window.Close();
+        }
+
+        [Fact]
+        public void CheckRefusesAnEmptyOrRecursiveProcess()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            string err = "";
+            FEGlobal.Perase[0] = "Erase Process";
+            Assert.False(FEGlobal.CheckFlashProcess(ref err));
+            Assert.Contains("Erase process", err);
+            FEGlobal.Perase = new FEProcess();
+            Assert.False(FEGlobal.CheckFlashProcess(ref err));
+            Assert.Contains("build the Flash and the Erase process", err);
+            window.Close();
+        }
+
+        [Fact]
+        public void RowButtonsInsertMoveAndDeleteSteps()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            ProcessItem Row(int i) => (ProcessItem)window.PanFlash.Controls[i];
+            Row(1).BtnInsert.PerformClick();
+            Assert.Equal("None", FEGlobal.Pflash[1]);
+            Assert.Equal("Get I2C", FEGlobal.Pflash[2]);
+            Row(2).BtnUp.PerformClick();
+            Assert.Equal("Get I2C", FEGlobal.Pflash[1]);
+            Row(0).BtnUp.PerformClick();
+            Assert.Equal("Turn on VDD", FEGlobal.Pflash[0]);
+            Row(7).BtnDown.PerformClick();
+            Assert.Equal("To Zero Testmode", FEGlobal.Pflash[7]);
+            Row(2).BtnDelete.PerformClick();
+            Assert.Equal(7, FEGlobal.Pflash._Process.Count);
+            Assert.Equal("To Flash Testmode", Row(2).lbname.Text);
+            Row(2).ChbEnable.Checked = false;
+            Row(2).txtDelay.Text = "15";
+            Assert.False(FEGlobal.Pflash.get_Enable(2));
+            Assert.Equal(15, FEGlobal.Pflash.get_Delay(2));
+            window.Close();
+        }
+
+        [Fact]
+        public void ProcessesAndStepParametersSurviveSaveAndReload()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            Assert.Contains("FL: dongle FE pin", window.LbPinconnection.Text);
+            FEGlobal.Pflash.set_Delay(1, 25);
+            FEGlobal.TMVoltage = -7.5;
+            FEGlobal.Factory_TMorSDA = true;
+            window.ExitToolStripMenuItem.PerformClick();
+            FEGlobal.Pflash = new FEProcess();
+            FEGlobal.TMVoltage = 0;
+            FEGlobal.Factory_TMorSDA = false;
+            ModelTests.LoadSample();
+            Assert.Equal(7, FEGlobal.Pflash._Process.Count);
+            Assert.Equal("Set Flash Voltage to FL pin", FEGlobal.Pflash[3]);
+            Assert.Equal(25, FEGlobal.Pflash.get_Delay(1));
+            Assert.Equal(5, FEGlobal.Perase._Process.Count);
+            Assert.Equal(-7.5, FEGlobal.TMVoltage);
+            Assert.True(FEGlobal.Factory_TMorSDA);
+            System.IO.File.Delete(Mfunction.currentpath + "/temp/FE_GV1201.xml");
+        }
+
+        [Fact]
+        public void DongleActionDialogTestsAndChecksItsValue()
+        {
+            DongleTests.ResetDongle();
+            using (var dialog = new FrmNewDongleAction())
+            {
+                dialog.SetAction(FEGlobal.FEType.Flash, new DongleAction("Turn on VDD", "2.5", false));
+                dialog.Show();
+                Assert.Equal((int)FEGlobal.DongleActionType.TurnOnVDD, dialog.lstActions.SelectedIndex);
+                Assert.Equal("V", dialog.lblUnit.Text);
+                Assert.Equal("The Voltage must be a number.", DongleAction.CheckValidValue("Voltage", "abc"));
+                Assert.NotEqual("", DongleAction.CheckValidValue("Voltage", "30"));
+                dialog.txtvalue.Text = "1.8";
+                dialog.btnTest.PerformClick();
+                Assert.Equal(1.8, Mfunction.USBDEVICE.Vdd);
+                dialog.lstActions.SelectedIndex = (int)FEGlobal.DongleActionType.DetectI2C;
+                Assert.False(dialog.txtvalue.Visible);
+                dialog.btnOK.PerformClick();
+                Assert.True(dialog.IsOK);
+            }
+        }
+    }
+}
