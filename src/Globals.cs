@@ -41,6 +41,12 @@ namespace GARVOVAN
         /// <summary>The access-control settings of the current die.</summary>
         public static AccessControlStorage ACStorage = new AccessControlStorage();
 
+        /// <summary>The FTP server of the coding matrices and the die and tile libraries.</summary>
+        public static FtpServerStorage ftpServer = FtpServerStorage.Load();
+
+        /// <summary>The root folder of the coding matrices, with a trailing backslash.</summary>
+        public static string CodingMatrixDir = Mfunction.currentpath + "\\CodingMatrix\\";
+
         /// <summary>Unlocks the USB speed and I2C clock choices of FrmI2CSetting.</summary>
         public static bool glb_stt_unlock;
 
