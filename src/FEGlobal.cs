@@ -369,27 +369,41 @@ namespace GARVOVAN
             return found;
         }
 
-        /// <summary>
-        /// Puts the chip in factory mode, up to Factory_cycle tries: detect it, hold the test-mode
-        /// voltage for Factory_time, write the password of Globals.ACStorage, detect it again.
-        /// </summary>
+        /// <summary>The To Factory step with its editor's parameters (Factory_*).</summary>
         private static bool ToFactory()
         {
+            return ToFactory(Factory_cycle, Factory_time, Factory_DetectI2C1, Factory_WritePassword, Factory_TestmodeVoltage, Factory_TMorSDA, Factory_Voltage, Factory_DetectI2C2);
+        }
+
+        /// <summary>
+        /// Puts the chip in factory mode, up to cycle tries: detect it, hold the test-mode voltage
+        /// for time ms, write the password of Globals.ACStorage, detect it again.
+        /// </summary>
+        public static bool ToFactory(int cycle, int time, bool detect1, bool writePassword, bool testmodeVoltage, bool tmOrSDA, double voltage, bool detect2)
+        {
             DongleII usb = Usbs.Usb;
-            for (int i = 0; i < Math.Max(Factory_cycle, 1); i++)
+            for (int i = 0; i < Math.Max(cycle, 1); i++)
             {
-                bool ok = !Factory_DetectI2C1 || usb.DetectI2C();
-                if (ok && Factory_TestmodeVoltage)
+                bool ok = !detect1 || usb.DetectI2C();
+                if (ok && testmodeVoltage)
                 {
-                    TestmodeVoltage(true, Factory_TMorSDA, Factory_Voltage);
-                    ClsDelayObject.Wait(Factory_time);
-                    TestmodeVoltage(false, Factory_TMorSDA, 0);
+                    TestmodeVoltage(true, tmOrSDA, voltage);
+                    ClsDelayObject.Wait(time);
+                    TestmodeVoltage(false, tmOrSDA, 0);
                 }
-                if (ok && Factory_WritePassword)
+                if (ok && writePassword)
                 {
-                    ok = usb.i2cWrite(ChipAddress(), Mfunction.HEX_TO_DEC(Globals.ACStorage.Password), Mfunction.HEX_TO_DEC(Globals.ACStorage.PasswordValue));
+                    try
+                    {
+                        ok = usb.i2cWrite(ChipAddress(), Mfunction.HEX_TO_DEC(Globals.ACStorage.Password), Mfunction.HEX_TO_DEC(Globals.ACStorage.PasswordValue));
+                    }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                    {
+                        Log(SpaceS(4) + "The password register and value must be hex bytes");
+                        return false;
+                    }
                 }
-                if (ok && Factory_DetectI2C2)
+                if (ok && detect2)
                 {
                     ok = usb.DetectI2C();
                 }
@@ -397,7 +411,7 @@ namespace GARVOVAN
                 {
                     return true;
                 }
-                ClsDelayObject.Wait(Factory_time);
+                ClsDelayObject.Wait(time);
             }
             return false;
         }

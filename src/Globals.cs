@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
 namespace GARVOVAN
@@ -47,11 +49,56 @@ namespace GARVOVAN
         /// <summary>The root folder of the coding matrices, with a trailing backslash.</summary>
         public static string CodingMatrixDir = Mfunction.currentpath + "\\CodingMatrix\\";
 
-        /// <summary>Unlocks the USB speed and I2C clock choices of FrmI2CSetting.</summary>
-        public static bool glb_stt_unlock;
-
         /// <summary>The display level; the technical password (FrmLogin) sets 0.</summary>
         public static int glbDisplayLevel = 1;
+
+        /// <summary>Unlocks the USB speed and I2C clock choices of FrmI2CSetting: the technical level.</summary>
+        public static bool glb_stt_unlock
+        {
+            get { return glbDisplayLevel == 0; }
+        }
+
+        /// <summary>Set by frmCipsVinSetting's OK.</summary>
+        public static bool CipsVinSettingOK;
+
+        /// <summary>The panel of the main window's settings tab that shows the current tile's option rows.</summary>
+        public static Panel pansetting;
+
+        /// <summary>
+        /// Loads a die and makes it current, with its access-control settings, its stored registers
+        /// and I2C choices, and its first tile as the current one.
+        /// </summary>
+        public static void LoadDie(string name)
+        {
+            DieBuf.AddnewDie(name);
+            ACStorage = new AccessControlStorage { DieName = name };
+            ACStorage.OpenFile();
+            TileCurrent = TileBuf.Item.Count > 0 ? TileBuf.Item[0] : null;
+            temp.Clear();
+        }
+
+        /// <summary>Lays the option rows into the panel in two columns.</summary>
+        public static void setSettings_2Col(ref List<ucOption> ComboSetting, ref List<OptionBLO> ComboOptions, ref Panel panel)
+        {
+            setSettings(ComboSetting, panel, 2);
+        }
+
+        /// <summary>Lays the option rows into the panel in one column.</summary>
+        public static void setSettings_1Col(ref List<ucOption> ComboSetting, ref List<OptionBLO> ComboOptions, ref Panel panel)
+        {
+            setSettings(ComboSetting, panel, 1);
+        }
+
+        private static void setSettings(List<ucOption> rows, Panel panel, int columns)
+        {
+            panel.Controls.Clear();
+            for (int i = 0; i < rows.Count; i++)
+            {
+                rows[i].btnUcOptionEntry.Visible = true;
+                panel.Controls.Add(rows[i]);
+                rows[i].Location = new Point(10 + (i % columns) * (rows[i].Width + 20), 10 + (i / columns) * 35);
+            }
+        }
 
         /// <summary>Folder of the CIPS scripts, with a trailing backslash.</summary>
         public static string CipsScriptDir = Mfunction.currentpath + "\\Scripts\\";

@@ -10,6 +10,7 @@ namespace GARVOVAN.My
 
     internal class MyForms
     {
+        private Frmmain _Frmmain;
         private FrmFlashProcess _FrmFlashProcess;
         private FrmDatasetting _FrmDatasetting;
 
@@ -20,6 +21,11 @@ namespace GARVOVAN.My
                 form = new T();
             }
             return form;
+        }
+
+        public Frmmain Frmmain
+        {
+            get { return Get(ref _Frmmain); }
         }
 
         public FrmFlashProcess FrmFlashProcess

@@ -9,6 +9,31 @@ namespace GARVOVAN.Tests
     /// <summary>Answers the message boxes that the code under test shows, as a user would.</summary>
     internal static class Dialogs
     {
+        /// <summary>Runs the action; when it opens a form of type T, act works it (as a user would).</summary>
+        public static void Handle<T>(Action<T> act, Action action) where T : Form
+        {
+            var timer = new Timer { Interval = 30 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    act(form);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
         /// <summary>Runs the action; each message box it shows is answered and its text kept.</summary>
         public static List<string> Answer(DialogResult answer, Action action)
         {

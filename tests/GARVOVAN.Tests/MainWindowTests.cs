@@ -1,0 +1,189 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARVOVAN;
+using GARVOVAN.My;
+using Xunit;
+
+namespace GARVOVAN.Tests
+{
+    public class MainWindowTests
+    {
+        /// <summary>The program as Program.Main starts it: the first die of the data folder, the dongle reset, the main window shown.</summary>
+        internal static Frmmain Start()
+        {
+            Mfunction.USBDEVICE = new USBDevice();
+            Usbs.Usb = new DongleII();
+            foreach (string file in Directory.GetFiles(Path.Combine(Mfunction.currentpath, "temp"), "AccessControl_*"))
+            {
+                File.Delete(file);
+            }
+            Program.Setup();
+            Frmmain main = MyProject.Forms.Frmmain;
+            main.Show();
+            return main;
+        }
+
+        private static void Close(Frmmain main)
+        {
+            main.Close();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void StartsWithTheSampleDieAndItsViews()
+        {
+            Frmmain main = Start();
+            Assert.Equal("GV1201", main.LstDie.SelectedItem);
+            Assert.Equal(3, main.Panel3.Controls.Count);
+            Assert.Equal(3, main.SIO.TabPages.Count);
+            Assert.Equal(2, Globals.pansetting.Controls.Count);
+            main.Tabmain.SelectedIndex = 1;
+            main.SIO.SelectedIndex = 1;
+            Assert.Equal("buck", Globals.TileCurrent.name);
+            main.Tabmain.SelectedIndex = 3;
+            Assert.Equal(4, main.DGbus.RowCount);
+            main.Tabmain.SelectedIndex = 2;
+            main.DGregisters[3, 0].Value = "03";
+            typeof(Frmmain).GetMethod("DGregisters_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { main.DGregisters, new DataGridViewCellEventArgs(3, 0) });
+            Assert.Equal(0x03, Globals.Die.instances.Item[0].ByteValue[0]);
+            main.Tabmain.SelectedIndex = 1;
+            Assert.Equal("1.8V", Globals.TileBuf.Item[0].modules.Item[0].options.items[1].ucOptionCtr.cbxValues.SelectedItem);
+            Close(main);
+        }
+
+        [Fact]
+        public void PowerOnThenOffThroughTheDialogChoice()
+        {
+            Frmmain main = Start();
+            void Power(string choice) => Dialogs.Handle<frmCipsVinSetting>(dialog => { dialog.cbxCipsPowerOn.SelectedItem = choice; dialog.btnOK.PerformClick(); }, () => main.Tspower.PerformClick());
+            Power("3V3");
+            Assert.Equal(3.3, Mfunction.USBDEVICE.Vdd);
+            Assert.True(main.Tspower.Checked);
+            Assert.Equal("Power ON", main.Tsstatus.Text);
+            Power("OFF");
+            Assert.Equal(0.0, Mfunction.USBDEVICE.Vdd);
+            Assert.Equal("Power OFF", main.Tsstatus.Text);
+            Assert.Equal("OFF", new AccessControlStorage { DieName = "GV1201" }.OpenFile() ? Globals.ACStorage.CipsPoweronScript : "");
+            Close(main);
+        }
+
+        [Fact]
+        public void ProgramWritesTheDieRegistersToTheChip()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            main.Tsprogram.PerformClick();
+            Assert.Equal(0x0B, Mfunction.USBDEVICE.ChipRegisters[0x10]);
+            Assert.Equal(0x01, Mfunction.USBDEVICE.ChipRegisters[0x30]);
+            Close(main);
+        }
+
+        [Fact]
+        public void WriteAllThenReadbackFindsNoMismatchUntilTheChipChanges()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            main.MnuWriteAll.PerformClick();
+            Assert.Equal("Write done", main.Tsstatus.Text);
+            main.MnuReadbackAll.PerformClick();
+            Assert.Equal("Readback: no mismatch", main.Tsstatus.Text);
+            Mfunction.USBDEVICE.ChipRegisters[0x20] = 0x07;
+            var shown = Dialogs.Answer(DialogResult.OK, () => main.MnuReadbackAll.PerformClick());
+            Assert.Equal("Readback: 1 mismatch(es)", main.Tsstatus.Text);
+            Assert.Equal("BUCK1 20: chip 07, set 08", shown.Single());
+            Mfunction.USBDEVICE.ChipRegisters[0x10] = 0x00;
+            main.MnuUpdateAll.PerformClick();
+            Assert.Equal(0x08, Mfunction.USBDEVICE.ChipRegisters[0x20]);
+            Assert.Equal(0x00, Mfunction.USBDEVICE.ChipRegisters[0x10]);
+            Mfunction.USBDEVICE.ChipRegisters[0x20] = 0x07;
+            main.MnuReadAll.PerformClick();
+            Assert.Equal(0x07, Globals.Die.instances.Item[1].ByteValue[0]);
+            Close(main);
+        }
+
+        [Fact]
+        public void MaskModesKeepTheReadOnlyBits()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            Mfunction.USBDEVICE.ChipRegisters[0x10] = 0xC0;
+            main.tsMaskRW.PerformClick();
+            Assert.True(main.tsMaskRW.Checked);
+            Assert.False(main.TsNoMask.Checked);
+            main.MnuWriteAll.PerformClick();
+            Assert.Equal(0xCB, Mfunction.USBDEVICE.ChipRegisters[0x10]);
+            Mfunction.USBDEVICE.ChipRegisters[0x10] = 0x0A;
+            main.MnuReadAll.PerformClick();
+            Assert.Equal(0x0A, Globals.Die.instances.Item[0].ByteValue[0]);
+            main.TsNoMask.PerformClick();
+            main.MnuWriteAll.PerformClick();
+            Assert.Equal(0x0A, Mfunction.USBDEVICE.ChipRegisters[0x10]);
+            Close(main);
+        }
+
+        [Fact]
+        public void CodingMatrixConfirmSkipsReadOnlyAndTrimBits()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            main.MnuWriteAll.PerformClick();
+            Mfunction.USBDEVICE.ChipRegisters[0x10] = 0xCB;
+            Mfunction.USBDEVICE.ChipRegisters[0x11] = 0x00;
+            main.MnuConfirmCodingMatrix.PerformClick();
+            Assert.Equal("Coding matrix confirmed", main.Tsstatus.Text);
+            main.MnuReadbackTrim.PerformClick();
+            Assert.Equal(0x00, Globals.Die.instances.Item[0].ByteValue[1]);
+            Assert.Equal(0x0B, Globals.Die.instances.Item[0].ByteValue[0]);
+            Mfunction.USBDEVICE.ChipRegisters[0x30] = 0x00;
+            var shown = Dialogs.Answer(DialogResult.OK, () => main.MnuConfirmCodingMatrix.PerformClick());
+            Assert.Equal("GPIO1 30 bit 0", shown.Single());
+            Close(main);
+        }
+
+        [Fact]
+        public void DetectI2CConfirmsTheChip()
+        {
+            Frmmain main = Start();
+            main.ToolStripButton2.PerformClick();
+            Assert.Equal("Detect I2C failed", main.Tsstatus.Text);
+            Usbs.Usb.VDD = 3.3;
+            main.MnuWriteAll.PerformClick();
+            main.ToolStripButton2.PerformClick();
+            Assert.Equal("Confirm: no mismatch", main.Tsstatus.Text);
+            Close(main);
+        }
+
+        [Fact]
+        public void GraphBuildsFromTheDefaultSettings()
+        {
+            Frmmain main = Start();
+            Dialogs.Handle<FrmDfSetting>(dialog => Dialogs.Answer(DialogResult.Yes, () => dialog.btn_OK.PerformClick()), () => main.Tsupdategraph.PerformClick());
+            Control graph = SequenceGraphView.GetInstance().GetControl();
+            Assert.Same(main, graph.Parent);
+            Assert.Equal(4, Globals.temp.lstBranch.Count);
+            var boxes = SequenceGraphView.GetInstance().Layout(graph.ClientRectangle);
+            Assert.True(boxes[Globals.temp.lstBranch.Find(b => b.TileName == "buck_b")].Left > boxes[Globals.temp.lstBranch.Find(b => b.TileName == "buck_a")].Left);
+            Assert.Equal(2, Globals.pansetting.Controls.Count);
+            Close(main);
+        }
+
+        [Fact]
+        public void SettingsDialogChoicesSurviveARestart()
+        {
+            Frmmain main = Start();
+            Dialogs.Handle<FrmSetting>(dialog =>
+            {
+                var edited = (AccessControlStorage)dialog.Grid.SelectedObject;
+                edited.Voltage = "-3.5V";
+                edited.TMorSDA = true;
+                dialog.btnOK.PerformClick();
+            }, () => main.mnuSetting.PerformClick());
+            Close(main);
+            Program.Setup();
+            Assert.Equal("-3.5V", Globals.ACStorage.Voltage);
+            Assert.True(Globals.ACStorage.TMorSDA);
+        }
+    }
+}
