@@ -665,7 +665,7 @@ namespace GARVOVAN
             }
             tileheader = new List<string>();
             Rname = new List<string>();
-            loopTo = die.instances.count;
+            loopTo = die.instances.count - 1;
             for (i = 0; i <= loopTo; i++)
             {
                 tileheader.Add(Conversions.ToString(DGdata[2, i].Value));
@@ -677,6 +677,7 @@ namespace GARVOVAN
                 }
                 catch (Exception ex)
                 {
+                    Rname.Add("");
                 }
             }
             setuptodgtileoff();

@@ -78,6 +78,8 @@ namespace GARVOVAN
         internal MenuStrip MainMenu;
         internal ToolStripMenuItem MnuFile;
         internal ToolStripMenuItem mnuSetting;
+        internal ToolStripMenuItem MnuTileOff;
+        internal ToolStripMenuItem MnuProductStore;
         internal ToolStripMenuItem MnuLogin;
         internal ToolStripMenuItem MnuExit;
         internal ToolStripMenuItem MnuTools;
@@ -125,6 +127,8 @@ namespace GARVOVAN
             MnuFile = new ToolStripMenuItem { Text = "&File" };
             DownloadToolStripMenuItem = new ToolStripMenuItem { Text = "&Download Library..." };
             mnuSetting = new ToolStripMenuItem { Text = "&Setting..." };
+            MnuTileOff = new ToolStripMenuItem { Text = "&Tile Off..." };
+            MnuProductStore = new ToolStripMenuItem { Text = "&Product Store..." };
             MnuLogin = new ToolStripMenuItem { Text = "Technical &Password..." };
             MnuExit = new ToolStripMenuItem { Text = "E&xit" };
             MnuTools = new ToolStripMenuItem { Text = "&Tools" };
@@ -197,7 +201,7 @@ namespace GARVOVAN
             // MainMenu
             //
             TsMaskType.DropDownItems.AddRange(new ToolStripItem[] { TsNoMask, TsMaskRead, tsMaskWrite, tsMaskRW });
-            MnuFile.DropDownItems.AddRange(new ToolStripItem[] { DownloadToolStripMenuItem, mnuSetting, MnuLogin, new ToolStripSeparator(), MnuExit });
+            MnuFile.DropDownItems.AddRange(new ToolStripItem[] { DownloadToolStripMenuItem, mnuSetting, MnuTileOff, MnuProductStore, MnuLogin, new ToolStripSeparator(), MnuExit });
             MnuTools.DropDownItems.AddRange(new ToolStripItem[] { MnuCommunicationSetting, MnuDongle, MnuCodingMatrix, TsMaskType, TsToFactory, new ToolStripSeparator(), mnuFlash, mnuErase, MnuFlashTest });
             MainMenu.Items.AddRange(new ToolStripItem[] { MnuFile, MnuTools });
             MainMenu.Location = new Point(0, 0);
@@ -313,6 +317,8 @@ namespace GARVOVAN
             MnuLogin.Click += (s, e) => { using (var login = new FrmLogin()) login.ShowDialog(); };
             MnuFlashTest.Click += (s, e) => { Hide(); new FrmFlashTest().Show(); };
             MnuExit.Click += (s, e) => Close();
+            MnuTileOff.Click += (s, e) => { Hide(); new FrmTileoff().Show(); };
+            MnuProductStore.Click += MnuProductStore_Click;
             ResumeLayout(false);
             PerformLayout();
         }
@@ -598,17 +604,23 @@ namespace GARVOVAN
 
         private void WriteItems(IEnumerable<TileInstanceBLO> items)
         {
-            ForEachByte(items, "Write", WriteChip);
+            if (ForEachByte(items, "Write", WriteChip))
+            {
+                Globals.SaveProduct();
+            }
         }
 
         /// <summary>Writes only the bytes that differ from what the chip last held.</summary>
         private void UpdateItems(IEnumerable<TileInstanceBLO> items)
         {
-            ForEachByte(items, "Update", (instance, k) =>
+            if (ForEachByte(items, "Update", (instance, k) =>
             {
                 byte held;
                 return chipHeld.TryGetValue(ByteKey(instance, k), out held) && held == instance.ByteValue[k] || WriteChip(instance, k);
-            });
+            }))
+            {
+                Globals.SaveProduct();
+            }
         }
 
         /// <summary>Reads the chip and lists the bytes that differ from the die (read-only bits aside); -1 on an I2C failure.</summary>
@@ -833,6 +845,19 @@ namespace GARVOVAN
             {
                 setting.ShowDialog();
             }
+            Globals.SaveProduct();
+        }
+
+        /// <summary>Shows the die's stored registers: address and bits.</summary>
+        private void MnuProductStore_Click(object sender, EventArgs e)
+        {
+            FrmProductStore store = new FrmProductStore { Text = "Product Store " + Globals.Die.name };
+            ProductStorage stored = Globals.ProductStore;
+            for (int i = 0; i < stored.Count; i++)
+            {
+                store.DGcoding.Rows.Add(Mfunction.Hexval(stored[i]), Convert.ToString(stored.get_Value(i), 2).PadLeft(8, '0'));
+            }
+            store.Show();
         }
 
         private void MnuCodingMatrix_Click(object sender, EventArgs e)

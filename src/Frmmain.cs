@@ -281,6 +281,7 @@ namespace GARVOVAN
         {
             FrmI2CSetting mI2CSettingForm = new FrmI2CSetting();
             mI2CSettingForm.ShowDialog();
+            Globals.SaveProduct();
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

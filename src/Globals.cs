@@ -40,6 +40,9 @@ namespace GARVOVAN
         /// <summary>0 lays the settings out in two columns, anything else in one.</summary>
         public static int GraphSignal;
 
+        /// <summary>The tile-off headers of the current die (FrmTileoff).</summary>
+        public static TileOffStorage TileOff;
+
         /// <summary>The access-control settings of the current die.</summary>
         public static AccessControlStorage ACStorage = new AccessControlStorage();
 
@@ -75,6 +78,26 @@ namespace GARVOVAN
             ACStorage.OpenFile();
             TileCurrent = TileBuf.Item.Count > 0 ? TileBuf.Item[0] : null;
             temp.Clear();
+            ProductStore = new ProductStorage { DieName = name };
+            ProductStore.OpenFile();
+        }
+
+        /// <summary>The current die's stored registers and I2C choices (temp\ProductStorage_&lt;die&gt;.xml).</summary>
+        public static ProductStorage ProductStore;
+
+        /// <summary>Stores the die's register values and the I2C mode and clock for the die.</summary>
+        public static void SaveProduct()
+        {
+            ProductStorage store = new ProductStorage { DieName = Die.name };
+            foreach (TileInstanceBLO instance in Die.instances.Item)
+            {
+                for (int k = 0; k < instance.ByteAddress.Count; k++)
+                {
+                    store.set_Register(instance.ByteAddress[k], instance.ByteValue[k]);
+                }
+            }
+            store.SaveFile();
+            ProductStore = store;
         }
 
         /// <summary>Lays the option rows into the panel in two columns.</summary>

@@ -29,6 +29,28 @@ namespace GARVOVAN
         private SequenceGraphView()
         {
             panel.Paint += (s, e) => Draw(e.Graphics, panel.ClientRectangle);
+            panel.DoubleClick += (s, e) => PopOut();
+        }
+
+        private Control home;
+        private Rectangle homeBounds;
+
+        /// <summary>Moves the graph into its own window (frmPlotGraph), or back to the window it came from.</summary>
+        public void PopOut()
+        {
+            frmPlotGraph plot = frmPlotGraph.GetInstance();
+            if (panel.Parent == plot)
+            {
+                home.Controls.Add(panel);
+                panel.Bounds = homeBounds;
+                plot.Hide();
+                return;
+            }
+            home = panel.Parent;
+            homeBounds = panel.Bounds;
+            plot.Controls.Add(panel);
+            panel.Bounds = plot.ClientRectangle;
+            plot.Show();
         }
 
         public static SequenceGraphView GetInstance()

@@ -152,5 +152,81 @@ namespace GARVOVAN.Tests
                 Assert.True(dialog.IsOK);
             }
         }
+
+        [Fact]
+        public void FlashTestRunCountsCyclesAndErrorsIntoItsLog()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            window.Close();
+            string log = System.IO.Path.Combine(Mfunction.currentpath, "temp", "flashtest.txt");
+            System.IO.File.Delete(log);
+            using (var test = new FrmFlashTest())
+            {
+                test.Show();
+                test.Tbcycle.Text = "2";
+                test.tbvflash.Text = "8";
+                typeof(FrmFlashTest).GetField("path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(test, log);
+                test.Run();
+                Assert.Equal("0", test.Tberror.Text);
+                Assert.Equal(0x0A, FEGlobal.BTM_address);
+                Mfunction.USBDEVICE.ChipAddresses.Clear();
+                test.Run();
+                Assert.Equal("2", test.Tberror.Text);
+                Assert.Contains("Ratio of Wrong : 2/2=100%", test.tbresult.Text);
+                string text = System.IO.File.ReadAllText(log);
+                Assert.Contains("Flash cycle: 2", text);
+                Assert.Contains("Ratio of Wrong : 2 / 2", text);
+            }
+        }
+
+        [Fact]
+        public void FlashTestSettingsSurviveExitAndReopen()
+        {
+            ModelTests.LoadSample();
+            System.IO.File.Delete(Mfunction.currentpath + "/temp/FlashTest_GV1201.xml");
+            var main = MyProject.Forms.Frmmain;
+            using (var test = new FrmFlashTest())
+            {
+                test.Show();
+                test.Tbcycle.Text = "7";
+                test.tbvflash.Text = "9.5";
+                test.ExitToolStripMenuItem.PerformClick();
+            }
+            Assert.True(main.Visible);
+            main.Close();
+            using (var test = new FrmFlashTest())
+            {
+                test.Show();
+                Assert.Equal("7", test.Tbcycle.Text);
+                Assert.Equal("9.5", test.tbvflash.Text);
+                test.Close();
+            }
+        }
+
+        [Fact]
+        public void FlashAndEraseWindowRunsTheProcesses()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            window.Close();
+            using (var once = new FrmFlashEraseonly())
+            {
+                once.Show();
+                once.txtFlashVoltage.Text = "8";
+                once.btnFlash.PerformClick();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (!once.btnFlash.Enabled && watch.ElapsedMilliseconds < 10000)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                Assert.Equal(0xA5, Mfunction.USBDEVICE.ChipFlash[0x11]);
+                once.btnErase.PerformClick();
+                watch.Restart();
+                while (!once.btnErase.Enabled && watch.ElapsedMilliseconds < 10000)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                Assert.Empty(Mfunction.USBDEVICE.ChipFlash);
+            }
+        }
     }
 }

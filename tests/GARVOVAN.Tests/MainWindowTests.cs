@@ -185,5 +185,68 @@ namespace GARVOVAN.Tests
             Assert.Equal("-3.5V", Globals.ACStorage.Voltage);
             Assert.True(Globals.ACStorage.TMorSDA);
         }
+
+        [Fact]
+        public void ToFactoryWritesThePasswordOfTheAccessSettings()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            Globals.ACStorage.Time = "5";
+            main.TsToFactory.PerformClick();
+            Assert.StartsWith("To Factory failed", main.Tsstatus.Text);
+            Globals.ACStorage.PasswordValue = "5A";
+            main.TsToFactory.PerformClick();
+            Assert.Equal("To Factory done", main.Tsstatus.Text);
+            Assert.Equal(0x5A, Mfunction.USBDEVICE.ChipRegisters[0x0B]);
+            Close(main);
+        }
+
+        [Fact]
+        public void CodingTemplateOfAllItemsGoesToTheReport()
+        {
+            Frmmain main = Start();
+            main.MnuViewCodingTemplateAll.PerformClick();
+            var report = Application.OpenForms.OfType<FrmCodingReport>().Last();
+            var rows = report.ReportViewer1.LocalReport.DataSources[0].Value.Rows;
+            Assert.Equal(5, rows.Count);
+            Assert.Equal("LDO_CTRL 10 R R 0 0 1 0 1 1", string.Join(" ", rows[0].ItemArray));
+            Assert.Equal("TRIM", rows[1]["Bit0"]);
+            report.Close();
+            Close(main);
+        }
+
+        [Fact]
+        public void DownloadBringsNewerLibraryFilesFromTheFtpServer()
+        {
+            string root = Path.Combine(Mfunction.currentpath, "temp", "libftp");
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+            Directory.CreateDirectory(Path.Combine(root, "DieLib"));
+            Directory.CreateDirectory(Path.Combine(root, "TileLib"));
+            string die = Path.Combine(Mfunction.currentpath, "Data", "GV1201.die");
+            string original = File.ReadAllText(die);
+            File.WriteAllText(Path.Combine(root, "DieLib", "GV1201.die"), original.Replace("<version>1</version>", "<version>2</version>"));
+            File.WriteAllText(Path.Combine(root, "TileLib", "extra.tile"), "<tile><name>extra</name><version>1</version></tile>");
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2122 -u lib -P secret -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                System.Threading.Thread.Sleep(1500);
+                Frmmain main = Start();
+                Globals.ftpServer.IP = "127.0.0.1:2122";
+                Globals.ftpServer.User = "lib";
+                Globals.ftpServer.Password = "secret";
+                Globals.ftpServer.DiePath = "/DieLib";
+                Globals.ftpServer.TilePath = "/TileLib";
+                Dialogs.Handle<FrmFTPCMISetting>(dialog => dialog.btnOK.PerformClick(), () => main.DownloadToolStripMenuItem.PerformClick());
+                Assert.Contains("<version>2</version>", File.ReadAllText(die));
+                Assert.True(File.Exists(Path.Combine(Mfunction.currentpath, "Data", "extra.tile")));
+                Close(main);
+            }
+            finally
+            {
+                server.Kill();
+                File.WriteAllText(die, original);
+                File.Delete(Path.Combine(Mfunction.currentpath, "Data", "extra.tile"));
+            }
+        }
     }
 }

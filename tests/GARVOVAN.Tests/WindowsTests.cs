@@ -1,0 +1,85 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARVOVAN;
+using GARVOVAN.My;
+using Xunit;
+
+namespace GARVOVAN.Tests
+{
+    public class WindowsTests
+    {
+        [Fact]
+        public void TileHeaderIsSavedInTheSimulationFileAndComesBackOnReopening()
+        {
+            File.Delete(Mfunction.currentpath + "/temp/TileOff_GV1201.xml");
+            Frmmain main = MainWindowTests.Start();
+            main.MnuTileOff.PerformClick();
+            Assert.False(main.Visible);
+            FrmTileoff tileoff = Application.OpenForms.OfType<FrmTileoff>().Single();
+            tileoff.DGdata.CurrentCell = tileoff.DGdata[2, 0];
+            tileoff.DGdata.BeginEdit(true);
+            ((TextBox)tileoff.DGdata.EditingControl).Text = "XL1.1A";
+            tileoff.DGdata.EndEdit();
+            string sp = Path.Combine(Mfunction.currentpath, "temp", "GV1201.sp");
+            tileoff.save(sp);
+            string netlist = File.ReadAllText(sp);
+            Assert.Contains("R10XL100 XL1.1A.X0.X0.FG X1.GD 1X     $*EN=1", netlist);
+            Assert.Contains("XL1.1A.X0.X7.FG X1.VD 1X     $*ID1 (Read only)", netlist);
+            Assert.Equal("XL1.1A.X0.X0.FG X1.GD 1X", tileoff.DGdata[6, 0].Value);
+            tileoff.ExitToolStripMenuItem.PerformClick();
+            Assert.True(main.Visible);
+            Assert.Contains("<Header>XL1.1A</Header>", File.ReadAllText(Mfunction.currentpath + "/temp/TileOff_GV1201.xml"));
+
+            main.MnuTileOff.PerformClick();
+            tileoff = Application.OpenForms.OfType<FrmTileoff>().Single();
+            Assert.Equal("XL1.1A", tileoff.DGdata[2, 0].Value);
+            tileoff.ExitToolStripMenuItem.PerformClick();
+            main.Close();
+        }
+
+        [Fact]
+        public void I2CChoicesAndStoredRegistersComeBackWithTheDie()
+        {
+            Frmmain main = MainWindowTests.Start();
+            Globals.glbDisplayLevel = 0;
+            Dialogs.Handle<FrmI2CSetting>(dialog =>
+            {
+                dialog.cbxI2CClockMode.SelectedIndex = 0;
+                dialog.cbxUSBSpeedMode.SelectedIndex = 0;
+                dialog.Close();
+            }, () => main.MnuCommunicationSetting.PerformClick());
+            Globals.glbDisplayLevel = 1;
+            Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
+            Mfunction.I2CQuickMode = true;
+            main.Close();
+            main = MainWindowTests.Start();
+            Assert.Equal(Mfunction.I2CClock._100Khz, Mfunction.I2CFrequency);
+            Assert.False(Mfunction.I2CQuickMode);
+
+            main.MnuProductStore.PerformClick();
+            FrmProductStore store = Application.OpenForms.OfType<FrmProductStore>().Single();
+            Assert.Equal(5, store.DGcoding.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal("10", store.DGcoding[0, 0].Value);
+            Assert.Equal("00001011", store.DGcoding[1, 0].Value);
+            store.Close();
+            main.Close();
+            File.Delete(Mfunction.currentpath + "/temp/ProductStorage_GV1201.xml");
+            Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
+            Mfunction.I2CQuickMode = true;
+        }
+
+        [Fact]
+        public void SequenceGraphPopsOutIntoItsWindowAndBack()
+        {
+            Frmmain main = MainWindowTests.Start();
+            Dialogs.Handle<FrmDfSetting>(dialog => Dialogs.Answer(DialogResult.Yes, () => dialog.btn_OK.PerformClick()), () => main.Tsupdategraph.PerformClick());
+            SequenceGraphView.GetInstance().PopOut();
+            Assert.Same(frmPlotGraph.GetInstance(), SequenceGraphView.GetInstance().GetControl().Parent);
+            Assert.True(frmPlotGraph.GetInstance().Visible);
+            SequenceGraphView.GetInstance().PopOut();
+            Assert.Same(main, SequenceGraphView.GetInstance().GetControl().Parent);
+            main.Close();
+        }
+    }
+}
