@@ -83,7 +83,6 @@ namespace GARVOVAN
         internal ToolStripMenuItem MnuLogin;
         internal ToolStripMenuItem MnuExit;
         internal ToolStripMenuItem MnuTools;
-        internal ToolStripMenuItem MnuDongle;
         internal ToolStripMenuItem MnuFlashTest;
         internal ContextMenuStrip MnuItem;
         internal Panel PanSetting;
@@ -132,8 +131,7 @@ namespace GARVOVAN
             MnuLogin = new ToolStripMenuItem { Text = "Technical &Password..." };
             MnuExit = new ToolStripMenuItem { Text = "E&xit" };
             MnuTools = new ToolStripMenuItem { Text = "&Tools" };
-            MnuCommunicationSetting = new ToolStripMenuItem { Text = "&Communication Setting..." };
-            MnuDongle = new ToolStripMenuItem { Text = "&Dongle II..." };
+            MnuCommunicationSetting = new ToolStripMenuItem { Text = "&Communication Setting (Dongle II)..." };
             MnuCodingMatrix = new ToolStripMenuItem { Text = "Coding &Matrix..." };
             TsMaskType = new ToolStripMenuItem { Text = "Mask &Type" };
             TsNoMask = new ToolStripMenuItem { Text = "No Mask", Checked = true };
@@ -202,7 +200,7 @@ namespace GARVOVAN
             //
             TsMaskType.DropDownItems.AddRange(new ToolStripItem[] { TsNoMask, TsMaskRead, tsMaskWrite, tsMaskRW });
             MnuFile.DropDownItems.AddRange(new ToolStripItem[] { DownloadToolStripMenuItem, mnuSetting, MnuTileOff, MnuProductStore, MnuLogin, new ToolStripSeparator(), MnuExit });
-            MnuTools.DropDownItems.AddRange(new ToolStripItem[] { MnuCommunicationSetting, MnuDongle, MnuCodingMatrix, TsMaskType, TsToFactory, new ToolStripSeparator(), mnuFlash, mnuErase, MnuFlashTest });
+            MnuTools.DropDownItems.AddRange(new ToolStripItem[] { MnuCommunicationSetting, MnuCodingMatrix, TsMaskType, TsToFactory, new ToolStripSeparator(), mnuFlash, mnuErase, MnuFlashTest });
             MainMenu.Items.AddRange(new ToolStripItem[] { MnuFile, MnuTools });
             MainMenu.Location = new Point(0, 0);
             MainMenu.Name = "MainMenu";
@@ -313,7 +311,6 @@ namespace GARVOVAN
             Tabmain.SelectedIndexChanged += (s, e) => { if (Tabmain.SelectedIndex == 2) FillRegisters(); };
             DGregisters.CellEndEdit += DGregisters_CellEndEdit;
             MnuItem.Opening += MnuItem_Opening;
-            MnuDongle.Click += (s, e) => new Frmdongle().Show();
             MnuLogin.Click += (s, e) => { using (var login = new FrmLogin()) login.ShowDialog(); };
             MnuFlashTest.Click += (s, e) => { Hide(); new FrmFlashTest().Show(); };
             MnuExit.Click += (s, e) => Close();
@@ -841,11 +838,7 @@ namespace GARVOVAN
 
         private void MnuCommunicationSetting_Click(object sender, EventArgs e)
         {
-            using (FrmI2CSetting setting = new FrmI2CSetting())
-            {
-                setting.ShowDialog();
-            }
-            Globals.SaveProduct();
+            new Frmdongle().Show();
         }
 
         /// <summary>Shows the die's stored registers: address and bits.</summary>

@@ -48,7 +48,7 @@ namespace GARVOVAN.Tests
                 dialog.cbxI2CClockMode.SelectedIndex = 0;
                 dialog.cbxUSBSpeedMode.SelectedIndex = 0;
                 dialog.Close();
-            }, () => main.MnuCommunicationSetting.PerformClick());
+            }, () => main.tsbtnCipsConfig.PerformClick());
             Globals.glbDisplayLevel = 1;
             Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
             Mfunction.I2CQuickMode = true;
@@ -67,6 +67,19 @@ namespace GARVOVAN.Tests
             File.Delete(Mfunction.currentpath + "/temp/ProductStorage_GV1201.xml");
             Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
             Mfunction.I2CQuickMode = true;
+        }
+
+        [Fact]
+        public void WrongTechnicalPasswordKeepsTheI2CSettingsLocked()
+        {
+            using (var login = new FrmLogin())
+            {
+                login.Show();
+                login.txtPassword.Text = "guess";
+                var shown = Dialogs.Answer(DialogResult.OK, () => login.btnOk.PerformClick());
+                Assert.Equal("Incorrect Password, Access is Dennied.", shown.Single());
+            }
+            Assert.False(Globals.glb_stt_unlock);
         }
 
         [Fact]
