@@ -171,10 +171,9 @@ namespace GARVOVAN.Tests
             string root = Path.Combine(Mfunction.currentpath, "temp", "ftproot");
             if (Directory.Exists(root)) Directory.Delete(root, true);
             Directory.CreateDirectory(root);
-            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -w -u cmi -P secret -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+            var server = FtpServer.Start(root, 2121, "cmi", "secret");
             try
             {
-                Thread.Sleep(1500);
                 Globals.ftpServer.IP = "127.0.0.1:2121";
                 Globals.ftpServer.User = "cmi";
                 Globals.ftpServer.Password = "secret";

@@ -65,4 +65,31 @@ namespace GARVOVAN.Tests
             return texts;
         }
     }
+
+    /// <summary>A local FTP server (Debian's python3-pyftpdlib) on 127.0.0.1 serving a folder.</summary>
+    internal static class FtpServer
+    {
+        /// <summary>Starts it with a writable login and waits until it takes connections.</summary>
+        public static System.Diagnostics.Process Start(string root, int port, string user, string password)
+        {
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -u " + user + " -P " + password + " -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 15000)
+            {
+                try
+                {
+                    using (new System.Net.Sockets.TcpClient("127.0.0.1", port))
+                    {
+                        return server;
+                    }
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            server.Kill();
+            throw new TimeoutException("The FTP server did not start.");
+        }
+    }
 }

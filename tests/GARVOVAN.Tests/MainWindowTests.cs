@@ -226,10 +226,9 @@ namespace GARVOVAN.Tests
             string original = File.ReadAllText(die);
             File.WriteAllText(Path.Combine(root, "DieLib", "GV1201.die"), original.Replace("<version>1</version>", "<version>2</version>"));
             File.WriteAllText(Path.Combine(root, "TileLib", "extra.tile"), "<tile><name>extra</name><version>1</version></tile>");
-            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2122 -u lib -P secret -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+            var server = FtpServer.Start(root, 2122, "lib", "secret");
             try
             {
-                System.Threading.Thread.Sleep(1500);
                 Frmmain main = Start();
                 Globals.ftpServer.IP = "127.0.0.1:2122";
                 Globals.ftpServer.User = "lib";
