@@ -648,7 +648,6 @@ namespace GARVOVAN
                 bytes[row].Key.ByteValue[bytes[row].Value] = RowValue(row);
             }
             Globals.TileBuf.Item[0].Summary.UpdateAllCombo();
-            Globals.CtrByteChange = true;
         }
 
         // ---- Printing ----

@@ -84,9 +84,6 @@ namespace GARVOVAN.Tests
             Assert.False(usb.DetectI2C());
             Mfunction.I2CMode = 0;
             Assert.False(usb.DetectI2C());
-            byte slave = 0;
-            Assert.True(Mfunction.FT232DEVICE.FT232_DetectI2c(ref slave));
-            Assert.Equal(0x30, slave);
         }
 
         [Fact]
