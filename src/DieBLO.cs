@@ -75,7 +75,6 @@ namespace GARVOVAN
             {
                 tiles.Item[0].Summary.UpdateAllCombo();
             }
-            FEGlobal.LoadFE(this);
         }
     }
 
@@ -134,6 +133,24 @@ namespace GARVOVAN
         public List<List<int>> BitSetting = new List<List<int>>();
         /// <summary>Per byte, the names of bit 0 to bit 7.</summary>
         public List<string[]> BitName = new List<string[]>();
+
+        /// <summary>
+        /// The chip address of byte k: its device group's chosen fixed address (Mfunction.I2CMode),
+        /// else the group's scan address; without a group, the address the dongle detected.
+        /// </summary>
+        public byte ChipAddress(int k)
+        {
+            devicegroup group = ByteDeviceGroup[k];
+            if (group == null)
+            {
+                return Usbs.Usb.ScanAddress;
+            }
+            if (Mfunction.I2CMode > 0 && group.I2CAddresses != null && Mfunction.I2CMode <= group.I2CAddresses.Count)
+            {
+                return group.I2CAddresses[Mfunction.I2CMode - 1];
+            }
+            return group.ScanAddress;
+        }
 
         /// <summary>
         /// Reads name, tile_name, group and the Bytes (address, and setting: the codes of bit 7 to

@@ -729,15 +729,14 @@ namespace GARVOVAN
 
         // ---- The chip ----
 
-        /// <summary>The chip address of a byte: the product's I2C address when set, else its device group's scan address.</summary>
+        /// <summary>The chip address of a byte: the product's I2C address when set, else the die's rule.</summary>
         private byte ChipAddress(TileInstanceBLO instance, int k)
         {
             if (Mfunction.trimall(Tbproductaddress.Text).Length > 0)
             {
                 return Mfunction.HEX_TO_DEC(Tbproductaddress.Text);
             }
-            devicegroup group = instance.ByteDeviceGroup[k];
-            return group != null ? group.ScanAddress : Usbs.Usb.ScanAddress;
+            return instance.ChipAddress(k);
         }
 
         private void ReadToolStripMenuItem_Click(object sender, EventArgs e)

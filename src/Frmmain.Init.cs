@@ -425,9 +425,10 @@ namespace GARVOVAN
             foreach (TileInstanceBLO instance in Globals.Die.instances.Item)
             {
                 TileBLO tile = Globals.TileBuf.GetTilebyName(instance.tile_name);
+                List<ByteBLO> names = tile == null ? null : tile.AllBytes();
                 for (int k = 0; k < instance.ByteAddress.Count; k++)
                 {
-                    int row = DGregisters.Rows.Add(instance.name, tile == null ? "" : tile.AllBytes()[k].name, Mfunction.Hexval(instance.ByteAddress[k]), Mfunction.Hexval(instance.ByteValue[k]));
+                    int row = DGregisters.Rows.Add(instance.name, names == null ? "" : names[k].name, Mfunction.Hexval(instance.ByteAddress[k]), Mfunction.Hexval(instance.ByteValue[k]));
                     DGregisters.Rows[row].Tag = new KeyValuePair<TileInstanceBLO, int>(instance, k);
                 }
             }
@@ -506,25 +507,10 @@ namespace GARVOVAN
             return instance.ByteAddress[k] | (instance.ByteDeviceGroup[k] == null ? 0 : instance.ByteDeviceGroup[k].GroupID << 8) | instance.expansion[k] << 16;
         }
 
-        /// <summary>The chip address of a byte: its device group's chosen address (I2C setting), else its scan address.</summary>
-        private static byte ChipAddress(TileInstanceBLO instance, int k)
-        {
-            devicegroup group = instance.ByteDeviceGroup[k];
-            if (group == null)
-            {
-                return Usbs.Usb.ScanAddress;
-            }
-            if (Mfunction.I2CMode > 0 && group.I2CAddresses != null && Mfunction.I2CMode <= group.I2CAddresses.Count)
-            {
-                return group.I2CAddresses[Mfunction.I2CMode - 1];
-            }
-            return group.ScanAddress;
-        }
-
         private bool ReadChip(TileInstanceBLO instance, int k, out byte value)
         {
             value = 0;
-            Usbs.Usb.setI2Caddress(ChipAddress(instance, k));
+            Usbs.Usb.setI2Caddress(instance.ChipAddress(k));
             if (!Usbs.Usb.eReadByte(instance.ByteAddress[k], ref value))
             {
                 return false;
@@ -546,7 +532,7 @@ namespace GARVOVAN
                 }
                 value = (byte)((value & ~mark) | (chip & mark));
             }
-            if (!Usbs.Usb.i2cWrite(ChipAddress(instance, k), instance.ByteAddress[k], value))
+            if (!Usbs.Usb.i2cWrite(instance.ChipAddress(k), instance.ByteAddress[k], value))
             {
                 return false;
             }
@@ -725,9 +711,10 @@ namespace GARVOVAN
             foreach (TileInstanceBLO instance in items)
             {
                 TileBLO tile = Globals.TileBuf.GetTilebyName(instance.tile_name);
+                List<ByteBLO> names = tile == null ? null : tile.AllBytes();
                 for (int k = 0; k < instance.ByteAddress.Count; k++)
                 {
-                    List<string> row = new List<string> { tile == null ? instance.name : tile.AllBytes()[k].name, Mfunction.Hexval(instance.ByteAddress[k]) };
+                    List<string> row = new List<string> { names == null ? instance.name : names[k].name, Mfunction.Hexval(instance.ByteAddress[k]) };
                     for (int bit = 7; bit >= 0; bit--)
                     {
                         row.Add(codes[instance.BitSetting[k][bit]]);
