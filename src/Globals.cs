@@ -69,7 +69,7 @@ namespace GARVOVAN
 
         /// <summary>
         /// Loads a die and makes it current, with its access-control settings, its stored registers
-        /// and I2C choices, and its first tile as the current one.
+        /// and I2C choices, its flash and erase processes, and its first tile as the current one.
         /// </summary>
         public static void LoadDie(string name)
         {
@@ -80,6 +80,7 @@ namespace GARVOVAN
             temp.Clear();
             ProductStore = new ProductStorage { DieName = name };
             ProductStore.OpenFile();
+            FEGlobal.LoadFE(Die);
         }
 
         /// <summary>The current die's stored registers and I2C choices (temp\ProductStorage_&lt;die&gt;.xml).</summary>

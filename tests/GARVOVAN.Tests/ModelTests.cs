@@ -11,7 +11,7 @@ namespace GARVOVAN.Tests
         internal static DieBLO LoadSample()
         {
             Globals.DieBuf = new DiesBLO();
-            Globals.DieBuf.AddnewDie("GV1201");
+            Globals.LoadDie("GV1201");
             return Globals.Die;
         }
 
