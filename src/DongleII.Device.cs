@@ -248,6 +248,12 @@ namespace GARVOVAN
 		{
 			SetTMpin(v);
 			delayme(ms);
+			ReleaseTM();
+		}
+
+		private void ReleaseTM()
+		{
+			SW_TMtoSDA = false;
 			SW_TestMode = false;
 			Vboost = 0;
 		}
@@ -284,9 +290,7 @@ namespace GARVOVAN
 			SetTMpin(v);
 			SW_TMtoSDA = true;
 			delayme(ms);
-			SW_TMtoSDA = false;
-			SW_TestMode = false;
-			Vboost = 0;
+			ReleaseTM();
 		}
 
 		/// <summary>Drives an ID line to value for ms, then back.</summary>

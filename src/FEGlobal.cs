@@ -210,15 +210,10 @@ namespace GARVOVAN
                     usb.Vboost = 0;
                     return true;
                 case DongleActionType.ClearTestmodeVoltagetoSDApin:
-                    usb.SW_TMtoSDA = false;
-                    usb.SW_TestMode = false;
-                    usb.Vboost = 0;
-                    usb.SW_ExternalI2C = true;
+                    TestmodeVoltage(false, true, 0);
                     return true;
                 case DongleActionType.SetTestmodeVoltagetoSDApin:
-                    usb.CloseAAExternal();
-                    usb.SetTMpin(TMVoltage);
-                    usb.SW_TMtoSDA = true;
+                    TestmodeVoltage(true, true, TMVoltage);
                     usb.delayme(TMtime);
                     return true;
                 case DongleActionType.SetFlashVoltagetoFLpin:
