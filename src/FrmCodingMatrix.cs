@@ -545,30 +545,41 @@ namespace GARVOVAN
             }
         }
 
+        private void NotBasedOnDie(string file)
+        {
+            MessageBox.Show(Path.GetFileName(file) + " is not based on " + _DieCoding.name + ".", "Invalid Product");
+        }
+
+        /// <summary>The rows of a chosen matrix of the same die; null when none was chosen or it is of another die (said).</summary>
+        private XmlNodeList ChooseCmiRows(string title, out string file)
+        {
+            file = ChooseCmi(title);
+            XmlNodeList rows = file == null ? null : CmiRows(ReadCmi(file));
+            if (file != null && rows == null)
+            {
+                NotBasedOnDie(file);
+            }
+            return rows;
+        }
+
         private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string file = ChooseCmi("Open");
             if (file != null && !OpenReferenceCMI(file))
             {
-                MessageBox.Show(Path.GetFileName(file) + " is not based on " + _DieCoding.name + ".", "Invalid Product");
+                NotBasedOnDie(file);
             }
         }
 
         /// <summary>Takes the codes of a reference matrix of the same die (all of them, or mixed into the grid's 0/1 bits).</summary>
         private void Reference(bool mixture)
         {
-            string file = ChooseCmi(mixture ? "Mixture" : "Reference");
-            if (file == null)
+            string file;
+            XmlNodeList rows = ChooseCmiRows(mixture ? "Mixture" : "Reference", out file);
+            if (rows != null)
             {
-                return;
+                ApplyRows(rows, mixture);
             }
-            XmlNodeList rows = CmiRows(ReadCmi(file));
-            if (rows == null)
-            {
-                MessageBox.Show(Path.GetFileName(file) + " is not based on " + _DieCoding.name + ".", "Invalid Product");
-                return;
-            }
-            ApplyRows(rows, mixture);
         }
 
         private void CodingMatrixToolStripMenuItem_Click(object sender, EventArgs e)
@@ -609,18 +620,12 @@ namespace GARVOVAN
         /// <summary>Marks (red) the bit cells whose codes differ from a chosen matrix of the same die.</summary>
         private void CompareToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string file = ChooseCmi("Compare");
-            if (file == null)
+            string file;
+            XmlNodeList rows = ChooseCmiRows("Compare", out file);
+            if (rows != null)
             {
-                return;
+                MessageBox.Show(CompareRows(rows) + " bit(s) differ from " + Path.GetFileNameWithoutExtension(file) + ".", "Compare");
             }
-            XmlNodeList rows = CmiRows(ReadCmi(file));
-            if (rows == null)
-            {
-                MessageBox.Show(Path.GetFileName(file) + " is not based on " + _DieCoding.name + ".", "Invalid Product");
-                return;
-            }
-            MessageBox.Show(CompareRows(rows) + " bit(s) differ from " + Path.GetFileNameWithoutExtension(file) + ".", "Compare");
         }
 
         private int CompareRows(XmlNodeList rows)
@@ -786,25 +791,31 @@ namespace GARVOVAN
             return (ext == ".txt" ? TXTPath : ext == ".iact" ? IACTPath : CMIPath) + "\\" + name;
         }
 
-        /// <summary>Moves files with the progress shown; a failure is reported and ends the transfer.</summary>
-        private void Transfer(UpDownType type, List<string> names, Action<FtpCMI.FtpCMIClient, string> move)
+        /// <summary>
+        /// Lists the files to move (with the client), then moves them with the progress shown;
+        /// false when a failure, reported, ends the transfer.
+        /// </summary>
+        private bool Transfer(UpDownType type, Func<FtpCMI.FtpCMIClient, IEnumerable<string>> list, Action<FtpCMI.FtpCMIClient, string> move)
         {
             ftp = Globals.ftpServer.Client();
             SetUpDown(type);
-            pbStatus.Maximum = Math.Max(names.Count, 1);
-            pbStatus.Value = 0;
             try
             {
+                List<string> names = new List<string>(list(ftp));
+                pbStatus.Maximum = Math.Max(names.Count, 1);
+                pbStatus.Value = 0;
                 foreach (string name in names)
                 {
                     move(ftp, name);
                     pbStatus.Value++;
                     Application.DoEvents();
                 }
+                return true;
             }
             catch (System.Net.WebException ex)
             {
                 MessageBox.Show(ex.Message, "FTP Server");
+                return false;
             }
             finally
             {
@@ -831,20 +842,21 @@ namespace GARVOVAN
 
         private void Upload(List<string> products)
         {
-            Transfer(UpDownType.Upload, LocalNames(products), (client, name) =>
+            Transfer(UpDownType.Upload, client =>
             {
                 client.MakeDirectory(RemoteDir);
-                client.Upload(LocalFile(name), RemoteDir + "/" + name);
-            });
+                return LocalNames(products);
+            }, (client, name) => client.Upload(LocalFile(name), RemoteDir + "/" + name));
         }
 
-        private void Download(List<string> names)
+        /// <summary>Downloads the die's remote files that wanted picks; false when the transfer failed.</summary>
+        private bool Download(Func<FtpCMI.FtpCMIClient, string, bool> wanted)
         {
             foreach (string folder in new[] { CMIPath, TXTPath, IACTPath })
             {
                 Directory.CreateDirectory(folder);
             }
-            Transfer(UpDownType.Download, names, (client, name) =>
+            bool done = Transfer(UpDownType.Download, client => Array.FindAll(client.ListDirectory(RemoteDir), name => wanted(client, name)), (client, name) =>
             {
                 if (File.Exists(LocalFile(name)))
                 {
@@ -853,6 +865,7 @@ namespace GARVOVAN
                 client.Download(RemoteDir + "/" + name, LocalFile(name));
             });
             LoadCMI();
+            return done;
         }
 
         private void mnuUploadSelected_Click(object sender, EventArgs e)
@@ -876,57 +889,23 @@ namespace GARVOVAN
         /// <summary>Downloads the remote files of the die that are missing here or newer than the local ones.</summary>
         private void MnuUpdateLocal_Click(object sender, EventArgs e)
         {
-            List<string> names = new List<string>();
-            ftp = Globals.ftpServer.Client();
-            try
-            {
-                foreach (string name in ftp.ListDirectory(RemoteDir))
-                {
-                    if (!File.Exists(LocalFile(name)) || ftp.GetDateTimestamp(RemoteDir + "/" + name) > File.GetLastWriteTime(LocalFile(name)))
-                    {
-                        names.Add(name);
-                    }
-                }
-            }
-            catch (System.Net.WebException ex)
-            {
-                MessageBox.Show(ex.Message, "FTP Server");
-                return;
-            }
-            Download(names);
+            Download((client, name) => !File.Exists(LocalFile(name)) || client.GetDateTimestamp(RemoteDir + "/" + name) > File.GetLastWriteTime(LocalFile(name)));
         }
 
         /// <summary>Downloads the files of the product named in the product fields.</summary>
         private void MnuDownloadProduct_Click(object sender, EventArgs e)
         {
             string product = tbproductfullname.Text;
-            ftp = Globals.ftpServer.Client();
-            List<string> names;
-            try
+            if (Download((client, name) => Path.GetFileNameWithoutExtension(name) == product))
             {
-                names = new List<string>(Array.FindAll(ftp.ListDirectory(RemoteDir), n => Path.GetFileNameWithoutExtension(n) == product));
+                lstCodingmatrix.SelectedItem = product;
             }
-            catch (System.Net.WebException ex)
-            {
-                MessageBox.Show(ex.Message, "FTP Server");
-                return;
-            }
-            Download(names);
-            lstCodingmatrix.SelectedItem = product;
         }
 
         /// <summary>Downloads every coding-matrix file of the die from the server.</summary>
         private void mnuDownloadFTP_Click(object sender, EventArgs e)
         {
-            ftp = Globals.ftpServer.Client();
-            try
-            {
-                Download(new List<string>(ftp.ListDirectory(RemoteDir)));
-            }
-            catch (System.Net.WebException ex)
-            {
-                MessageBox.Show(ex.Message, "FTP Server");
-            }
+            Download((client, name) => true);
         }
 
         private void ConfigServerToolStripMenuItem_Click(object sender, EventArgs e)
