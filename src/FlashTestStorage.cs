@@ -10,37 +10,20 @@ namespace GARVOVAN
     /// The settings of the flash test window for one die, saved as temp\FlashTest_&lt;DieName&gt;.xml.
     /// The text settings raise Dirty only when they change.
     /// </summary>
-    public class FlashTestStorage
+    public class FlashTestStorage : NamedSettings
     {
         private static readonly string[] Names = { "TMAddress", "FlashVoltage", "Flashtime", "TMFlash", "TMLoadROM", "EraseVoltage", "EraseTime", "Cycle" };
-        private readonly string[] values = new string[Names.Length];
-        private bool _Dirty;
         private string _DieName;
 
-        public bool Dirty
+        public FlashTestStorage()
+            : base(Names, new string[Names.Length])
         {
-            get { return _Dirty; }
-            set { _Dirty = value; }
         }
 
         public string DieName
         {
             get { return _DieName; }
             set { _DieName = value; }
-        }
-
-        private string Get(int i)
-        {
-            return values[i];
-        }
-
-        private void Set(int i, string value)
-        {
-            if (!Mfunction.Compare(values[i], value))
-            {
-                values[i] = value;
-                Dirty = true;
-            }
         }
 
         public string TMAddress { get { return Get(0); } set { Set(0, value); } }
@@ -81,15 +64,7 @@ namespace GARVOVAN
                 {
                     return false;
                 }
-                for (int i = 0; i < Names.Length; i++)
-                {
-                    XmlNode node = root.SelectSingleNode("./" + Names[i]);
-                    if (node != null)
-                    {
-                        values[i] = node.InnerText;
-                    }
-                }
-                Dirty = false;
+                ReadValues(root);
                 return true;
             }
             catch (XmlException)
@@ -105,17 +80,7 @@ namespace GARVOVAN
 
         private void Savefile(string path)
         {
-            XmlTextWriter w = new XmlTextWriter(path, null);
-            w.WriteStartDocument();
-            w.WriteStartElement("FlashTest");
-            for (int i = 0; i < Names.Length; i++)
-            {
-                w.WriteElementString(Names[i], values[i] ?? "");
-            }
-            w.WriteEndElement();
-            w.WriteEndDocument();
-            w.Close();
-            Dirty = false;
+            WriteValues(path, "FlashTest");
         }
 
         /// <summary>1 when the chosen file loaded, 0 when it did not, -1 when the dialog was cancelled.</summary>
