@@ -388,15 +388,7 @@ namespace GARVOVAN
                 }
                 if (ok && writePassword)
                 {
-                    try
-                    {
-                        ok = usb.i2cWrite(ChipAddress(), Mfunction.HEX_TO_DEC(Globals.ACStorage.Password), Mfunction.HEX_TO_DEC(Globals.ACStorage.PasswordValue));
-                    }
-                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
-                    {
-                        Log(SpaceS(4) + "The password register and value must be hex bytes");
-                        return false;
-                    }
+                    ok = usb.i2cWrite(ChipAddress(), Mfunction.HEX_TO_DEC(Globals.ACStorage.Password), Mfunction.HEX_TO_DEC(Globals.ACStorage.PasswordValue));
                 }
                 if (ok && detect2)
                 {

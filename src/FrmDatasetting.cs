@@ -53,18 +53,10 @@ namespace GARVOVAN
         {
             List<byte> addresses = new List<byte>();
             List<byte> values = new List<byte>();
-            try
+            foreach (DataGridViewRow row in DGdata.Rows)
             {
-                foreach (DataGridViewRow row in DGdata.Rows)
-                {
-                    addresses.Add(Mfunction.HEX_TO_DEC(Convert.ToString(row.Cells[0].Value)));
-                    values.Add(Mfunction.HEX_TO_DEC(Convert.ToString(row.Cells[1].Value)));
-                }
-            }
-            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
-            {
-                MessageBox.Show("Addresses and values are hex bytes (00 to FF).");
-                return;
+                addresses.Add(Mfunction.HEX_TO_DEC(Convert.ToString(row.Cells[0].Value)));
+                values.Add(Mfunction.HEX_TO_DEC(Convert.ToString(row.Cells[1].Value)));
             }
             FEGlobal.ByteAddress = addresses;
             FEGlobal.ByteValue = values;

@@ -45,7 +45,10 @@ namespace GARVOVAN
             Directory.CreateDirectory(Path.Combine(currentpath, "temp"));
         }
 
-        /// <summary>Hex text ("4B", "0x4B", "&amp;H4B") to its value; "" gives 0.</summary>
+        /// <summary>
+        /// Hex text ("4B", "0x4B", "&amp;H4B") to its value, read as Val reads "&amp;H" text: the
+        /// leading hex digits, 0 when there are none ("", "G0"); a value beyond a byte fails.
+        /// </summary>
         public static byte HEX_TO_DEC(string text)
         {
             return checked((byte)hex_value(text));
@@ -58,6 +61,9 @@ namespace GARVOVAN
             {
                 text = text.Substring(2);
             }
+            int digits = 0;
+            while (digits < text.Length && Uri.IsHexDigit(text[digits])) digits++;
+            text = text.Substring(0, digits);
             if (text.Length == 0)
             {
                 return 0;

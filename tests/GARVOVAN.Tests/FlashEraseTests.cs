@@ -34,6 +34,7 @@ namespace GARVOVAN.Tests
             FEGlobal.FlashTime = 2;
             FEGlobal.EraseVoltage = 10;
             FEGlobal.EraseTime = 2;
+            FEGlobal.BTM_Loadrom = 0xF0;
             var window = MyProject.Forms.FrmFlashProcess;
             window.Show();
             foreach (string step in new[] { "Turn on VDD", "Get I2C", "To Flash Testmode", "Set Flash Voltage to FL pin", "To Load ROM", "To Check Flash", "To Zero Testmode" })
@@ -226,6 +227,28 @@ namespace GARVOVAN.Tests
                     System.Windows.Forms.Application.DoEvents();
                 }
                 Assert.Empty(Mfunction.USBDEVICE.ChipFlash);
+            }
+        }
+
+        [Fact]
+        public void ASlipInTheLoadRomFieldLeavesTheFlashWindowUsable()
+        {
+            FrmFlashProcess window = BuildProcesses();
+            window.Close();
+            using (var once = new FrmFlashEraseonly())
+            {
+                once.Show();
+                once.txtTMLoadRom.Text = "G0";
+                FEGlobal.StrTemp = "";
+                once.btnFlash.PerformClick();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (!once.btnFlash.Enabled && watch.ElapsedMilliseconds < 10000)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                Assert.True(once.btnFlash.Enabled && once.btnErase.Enabled);
+                Assert.Contains("To Load ROM : OK", FEGlobal.StrTemp);
+                Assert.Equal(0, FEGlobal.BTM_Loadrom);
             }
         }
     }

@@ -192,8 +192,10 @@ namespace GARVOVAN.Tests
             Frmmain main = Start();
             Usbs.Usb.VDD = 3.3;
             Globals.ACStorage.Time = "5";
+            Mfunction.USBDEVICE.ChipRegisters[0x0B] = 0xFF;
             main.TsToFactory.PerformClick();
-            Assert.StartsWith("To Factory failed", main.Tsstatus.Text);
+            Assert.Equal("To Factory done", main.Tsstatus.Text);
+            Assert.Equal(0x00, Mfunction.USBDEVICE.ChipRegisters[0x0B]);
             Globals.ACStorage.PasswordValue = "5A";
             main.TsToFactory.PerformClick();
             Assert.Equal("To Factory done", main.Tsstatus.Text);
