@@ -263,13 +263,9 @@ namespace GARVOVAN
             }
         }
 
-        /// <summary>The chip's address: the test-mode address once known, else the detected one.</summary>
+        /// <summary>The chip's address: the one detected (by Get I2C, Detect I2C or here).</summary>
         private static byte ChipAddress()
         {
-            if (Usbs.TMaddress >= 0)
-            {
-                return (byte)Usbs.TMaddress;
-            }
             if (Usbs.Usb.ScanAddress == 0)
             {
                 Usbs.Usb.DetectI2C();
@@ -336,7 +332,7 @@ namespace GARVOVAN
             }
         }
 
-        /// <summary>Looks for the chip up to GetI2c_cycle times; the address found becomes Usbs.TMaddress.</summary>
+        /// <summary>Looks for the chip up to GetI2c_cycle times; the address found becomes the dongle's ScanAddress.</summary>
         private static bool GetI2C()
         {
             if (GetI2c_Testmodevoltage)
@@ -358,8 +354,7 @@ namespace GARVOVAN
             }
             if (found)
             {
-                Usbs.TMaddress = Usbs.Usb.ScanAddress;
-                Log(SpaceS(4) + "I2C address " + Mfunction.Hexval(Usbs.TMaddress));
+                Log(SpaceS(4) + "I2C address " + Mfunction.Hexval(Usbs.Usb.ScanAddress));
             }
             return found;
         }
@@ -432,7 +427,7 @@ namespace GARVOVAN
 
         /// <summary>
         /// Loads the die's processes and step parameters saved by SaveFE (empty processes when
-        /// there is none) and the die's pin connections.
+        /// there is none) and the die's pin connections; the data to flash is the new die's to set.
         /// </summary>
         public static void LoadFE(DieBLO die)
         {
@@ -440,6 +435,8 @@ namespace GARVOVAN
             Perase = new FEProcess();
             Pproduct = new FEProduct();
             Pproduct.Connection.AddRange(die.connections);
+            ByteAddress = null;
+            ByteValue = null;
             if (!File.Exists(FEPath(die.name)))
             {
                 return;

@@ -74,6 +74,11 @@ namespace GARVOVAN
         public static void LoadDie(string name)
         {
             DieBuf.AddnewDie(name);
+            // A fixed I2C address that this die lacks returns the choice to auto scan.
+            if (Mfunction.I2CMode > (Die.instances.Item[0].tileDeviceGroup.I2CAddresses?.Count ?? 0))
+            {
+                Mfunction.I2CMode = 0;
+            }
             ACStorage = new AccessControlStorage { DieName = name };
             ACStorage.OpenFile();
             TileCurrent = TileBuf.Item.Count > 0 ? TileBuf.Item[0] : null;

@@ -125,7 +125,10 @@ namespace GARVOVAN
 		// Constructors
 		public Port(): base()
 		{
+			// The designer's "OUT" texts must not write the port's directions.
+			this.Working = true;
 			InitializeComponent();
+			this.Working = false;
 		}
 
 		// Methods
@@ -1098,24 +1101,28 @@ namespace GARVOVAN
 			while (index <= 7);
 		}
 
-		private void Read()
+		public void Read()
 		{
 			string portName = PortName;
 			if (portName == "IOA")
 			{
 				Value = Usb.IOA;
+				Config = Usb.PACFG;
 			}
 			else if (portName == "IOB")
 			{
 				Value = Usb.IOB;
+				Config = Usb.PBCFG;
 			}
 			else if (portName == "IOC")
 			{
 				Value = Usb.IOC;
+				Config = Usb.PCCFG;
 			}
 			else if (portName == "IOD")
 			{
 				Value = Usb.IOD;
+				Config = Usb.PDCFG;
 			}
 		}
 
@@ -1166,6 +1173,8 @@ namespace GARVOVAN
 			try
 			{
 				int index = checked((int)Math.Round(Conversion.Val(Strings.Mid(((Button)sender).Name, 4, 1))));
+				// The port may have changed since (the ID panel drives the same pins).
+				Read();
 				if (Operators.CompareString(this[index].Text, "0", false) == 0)
 				{
 					this[index].Text = "1";
@@ -1193,14 +1202,11 @@ namespace GARVOVAN
 			}
 			try
 			{
-				this._Config = 0;
-				checked
-				{
-					for (int num = 7; num >= 0; num--)
-					{
-						this._Config = (byte)(this.Config * 2 + this.get_BitConfig(num));
-					}
-				}
+				// Only the chosen bit changes; the others are the port's as it is now.
+				int index = checked((int)Math.Round(Conversion.Val(Strings.Mid(((ComboBox)sender).Name, 4, 1))));
+				byte bit = this.get_BitConfig(index);
+				Read();
+				this.Config = (byte)((this.Config & (255 ^ (1 << index))) | (bit << index));
 				WriteConfig();
 			}
 			catch (Exception exc)

@@ -12,7 +12,7 @@ namespace GARVOVAN
 	{
 		public static DongleII Usb = new DongleII();
 
-		/// <summary>The chip's test-mode I2C address; below 0 while unknown.</summary>
+		/// <summary>The chip's test-mode register (TM Address of the flash windows); below 0 while unknown.</summary>
 		public static int TMaddress = -1;
 	}
 }

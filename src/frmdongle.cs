@@ -11,6 +11,8 @@ namespace GARVOVAN
 
 		ListPairLine SWs;
 
+		internal Port PortA;
+
 		public Frmdongle()
 		{
 			Load += Frmdongle_Load;
@@ -18,7 +20,7 @@ namespace GARVOVAN
 			Paint += Frmdongle_Paint;
 			SWs = new ListPairLine();
 			InitializeComponent();
-			Controls.Add(new Port { Location = new Point(475, 47), PortName = "IOA", Caption = "Port A" });
+			Controls.Add(PortA = new Port { Location = new Point(475, 47), PortName = "IOA", Caption = "Port A" });
 		}
 
 		private void Frmdongle_Load(object sender, EventArgs e)
@@ -44,6 +46,7 @@ namespace GARVOVAN
 		{
 			Load_AllSwitch();
 			Id.Setup();
+			PortA.Read();
 		}
 
 		public void Load_AllSwitch()

@@ -130,6 +130,29 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
+        public void PortPanelShowsThePortAndChangesOnlyTheChosenBit()
+        {
+            DongleII usb = ResetDongle();
+            usb.PACFG = 0xD7;
+            usb.IOA = 0x44;
+            using (var form = new Frmdongle())
+            {
+                form.Show();
+                Port port = form.PortA;
+                Assert.Equal(0xD7, usb.PACFG);
+                Assert.Equal(0x44, Mfunction.USBDEVICE.ReadPort(1));
+                Assert.Equal(0x44, port.Value);
+                Assert.Equal(0xD7, port.Config);
+                usb.set_ID(0, true);
+                port.Btn7.PerformClick();
+                Assert.Equal(0xC5, usb.IOA);
+                port.Cbx6.SelectedIndex = 0;
+                Assert.Equal(0x97, usb.PACFG);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void I2CSettingChoicesReachMfunction()
         {
             ModelTests.LoadSample();

@@ -25,7 +25,6 @@ namespace GARVOVAN.Tests
         {
             ModelTests.LoadSample();
             DongleTests.ResetDongle();
-            Usbs.TMaddress = -1;
             var data = MyProject.Forms.FrmDatasetting;
             data.Show();
             data.setup();
@@ -56,7 +55,6 @@ namespace GARVOVAN.Tests
             Assert.True(FEGlobal.CheckFlashProcess(ref err), err);
             FEGlobal.StrTemp = "";
             Assert.True(FEGlobal.Flash(), FEGlobal.StrTemp);
-            Assert.Equal(0x25, Usbs.TMaddress);
             Assert.Equal(0xA5, Mfunction.USBDEVICE.ChipFlash[0x11]);
             Assert.Equal(FEGlobal.ByteAddress.Count, Mfunction.USBDEVICE.ChipFlash.Count);
 
@@ -129,6 +127,9 @@ namespace GARVOVAN.Tests
             Assert.Equal(5, FEGlobal.Perase._Process.Count);
             Assert.Equal(-7.5, FEGlobal.TMVoltage);
             Assert.True(FEGlobal.Factory_TMorSDA);
+            string err = "";
+            Assert.False(FEGlobal.CheckFlashProcess(ref err));
+            Assert.Contains("Please setup data for Flash process", err);
             System.IO.File.Delete(Mfunction.currentpath + "/temp/FE_GV1201.xml");
         }
 
@@ -227,6 +228,11 @@ namespace GARVOVAN.Tests
                     System.Windows.Forms.Application.DoEvents();
                 }
                 Assert.Empty(Mfunction.USBDEVICE.ChipFlash);
+            }
+            using (var again = new FrmFlashEraseonly())
+            {
+                again.Show();
+                Assert.Equal("0A", again.txtTMaddress.Text);
             }
         }
 

@@ -70,6 +70,32 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
+        public void AFixedAddressThatTheNextDieLacksReturnsToAutoScan()
+        {
+            string data = Path.Combine(Mfunction.currentpath, "Data");
+            File.WriteAllText(Path.Combine(data, "GV1202.die"), File.ReadAllText(Path.Combine(data, "GV1201.die")).Replace("<name>GV1201</name>", "<name>GV1202</name>").Replace("<Address>25,26</Address>", "<Address>25</Address>"));
+            try
+            {
+                Frmmain main = MainWindowTests.Start();
+                Usbs.Usb.VDD = 3.3;
+                Dialogs.Handle<FrmI2CSetting>(dialog => { dialog.cbxI2CMode.SelectedIndex = 2; dialog.Close(); }, () => main.tsbtnCipsConfig.PerformClick());
+                Assert.Equal(2, Mfunction.I2CMode);
+                main.LstDie.SelectedItem = "GV1202";
+                main.ToolStripButton2.PerformClick();
+                Assert.Equal(0x25, Usbs.Usb.ScanAddress);
+                int shown = -1;
+                Dialogs.Handle<FrmI2CSetting>(dialog => { shown = dialog.cbxI2CMode.SelectedIndex; dialog.Close(); }, () => main.tsbtnCipsConfig.PerformClick());
+                Assert.Equal(0, shown);
+                main.Close();
+            }
+            finally
+            {
+                File.Delete(Path.Combine(data, "GV1202.die"));
+                Mfunction.I2CMode = 0;
+            }
+        }
+
+        [Fact]
         public void WrongTechnicalPasswordKeepsTheI2CSettingsLocked()
         {
             using (var login = new FrmLogin())
