@@ -652,7 +652,7 @@ namespace GARVOVAN
             {
                 bytes[row].Key.ByteValue[bytes[row].Value] = RowValue(row);
             }
-            Globals.TileBuf.Item[0].Summary.UpdateAllCombo();
+            My.MyProject.Forms.Frmmain.AfterRegisterChange();
         }
 
         // ---- Printing ----

@@ -95,13 +95,16 @@ namespace GARVOVAN
         }
 
         /// <summary>
-        /// The dialog stays open until the save succeeds.
+        /// The dialog stays open until the save succeeds; then it closes with OK.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             bool save = Save_data();
             if (save == true)
+            {
+                DialogResult = DialogResult.OK;
                 Close();
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -312,9 +312,9 @@ namespace GARVOVAN
             DGregisters.CellEndEdit += DGregisters_CellEndEdit;
             MnuItem.Opening += MnuItem_Opening;
             MnuLogin.Click += (s, e) => { using (var login = new FrmLogin()) login.ShowDialog(); };
-            MnuFlashTest.Click += (s, e) => { Hide(); new FrmFlashTest().Show(); };
+            MnuFlashTest.Click += (s, e) => { Hide(); FrmFlashTest test = new FrmFlashTest(); test.FormClosed += (s2, e2) => Show(); test.Show(); };
             MnuExit.Click += (s, e) => Close();
-            MnuTileOff.Click += (s, e) => { Hide(); new FrmTileoff().Show(); };
+            MnuTileOff.Click += (s, e) => { Hide(); FrmTileoff tileoff = new FrmTileoff(); tileoff.FormClosed += (s2, e2) => Show(); tileoff.Show(); };
             MnuProductStore.Click += MnuProductStore_Click;
             ResumeLayout(false);
             PerformLayout();
@@ -727,7 +727,7 @@ namespace GARVOVAN
             report.Show();
         }
 
-        private void AfterRegisterChange()
+        internal void AfterRegisterChange()
         {
             Globals.TileBuf.Item[0].Summary.UpdateAllCombo();
             SetTabConfiguration();
@@ -777,7 +777,10 @@ namespace GARVOVAN
             using (FrmFTPCMISetting setting = new FrmFTPCMISetting())
             {
                 setting.SetGUI(false);
-                setting.ShowDialog();
+                if (setting.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
             }
             string incoming = Path.Combine(Mfunction.currentpath, "temp", "library");
             if (Directory.Exists(incoming))

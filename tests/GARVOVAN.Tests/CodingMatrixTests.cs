@@ -85,16 +85,20 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
-        public void ExportToMainGUIWritesTheGridIntoTheDieRegisters()
+        public void ExportToMainGUIWritesTheGridIntoTheDieRegistersAndTheMainWindowShowsThem()
         {
-            using (FrmCodingMatrix form = Open())
+            Frmmain main = MainWindowTests.Start();
+            main.MnuCodingMatrix.PerformClick();
+            using (FrmCodingMatrix form = Application.OpenForms.OfType<FrmCodingMatrix>().Last())
             {
                 form.DGcoding[9, 0].Value = "0";
                 form.DGcoding[8, 0].Value = "0";
                 form.ExportToMainGUIToolStripMenuItem.PerformClick();
                 Assert.Equal(0x08, Globals.Die.instances.Item[0].ByteValue[0]);
                 Assert.Equal("Off", Globals.TileBuf.Item[0].Summary.ComboSetting[0].cbxValues.SelectedItem);
+                Assert.Contains("  08  00001000", main.Panel3.Controls[0].Controls[0].Text);
             }
+            main.Close();
         }
 
         [Fact]

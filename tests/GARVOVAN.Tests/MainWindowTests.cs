@@ -237,6 +237,9 @@ namespace GARVOVAN.Tests
                 Globals.ftpServer.Password = "secret";
                 Globals.ftpServer.DiePath = "/DieLib";
                 Globals.ftpServer.TilePath = "/TileLib";
+                Dialogs.Handle<FrmFTPCMISetting>(dialog => dialog.btnCancel.PerformClick(), () => main.DownloadToolStripMenuItem.PerformClick());
+                Assert.Equal(original, File.ReadAllText(die));
+                Assert.False(File.Exists(Path.Combine(Mfunction.currentpath, "Data", "extra.tile")));
                 Dialogs.Handle<FrmFTPCMISetting>(dialog => dialog.btnOK.PerformClick(), () => main.DownloadToolStripMenuItem.PerformClick());
                 Assert.Contains("<version>2</version>", File.ReadAllText(die));
                 Assert.True(File.Exists(Path.Combine(Mfunction.currentpath, "Data", "extra.tile")));

@@ -96,6 +96,21 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
+        public void TileOffAndFlashTestClosedByTheirCloseBoxBringTheMainWindowBack()
+        {
+            Frmmain main = MainWindowTests.Start();
+            main.MnuTileOff.PerformClick();
+            Assert.False(main.Visible);
+            Application.OpenForms.OfType<FrmTileoff>().Single().Close();
+            Assert.True(main.Visible);
+            main.MnuFlashTest.PerformClick();
+            Assert.False(main.Visible);
+            Application.OpenForms.OfType<FrmFlashTest>().Single().Close();
+            Assert.True(main.Visible);
+            main.Close();
+        }
+
+        [Fact]
         public void WrongTechnicalPasswordKeepsTheI2CSettingsLocked()
         {
             using (var login = new FrmLogin())
