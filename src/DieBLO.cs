@@ -29,14 +29,10 @@ namespace GARVOVAN
             get { return Mfunction.currentpath + "\\Data\\"; }
         }
 
-        /// <summary>Reads the die file of name; throws when it is missing or not a die.</summary>
+        /// <summary>Reads the die file of name.</summary>
         public void LoadDie()
         {
             XmlNode root = ImportDatabase.Load(DataDir + name + ".die").SelectSingleNode("/die");
-            if (root == null)
-            {
-                throw new InvalidDataException(name + ".die is not a die file.");
-            }
             XmlNode node = root.SelectSingleNode("./description");
             if (node != null)
             {
@@ -165,10 +161,6 @@ namespace GARVOVAN
             TileBLO tile = die.tiles.GetTilebyName(tile_name) ?? die.tiles.LoadTile(tile_name, die);
             List<ByteBLO> tileBytes = tile.AllBytes();
             XmlNodeList byteNodes = node.SelectNodes("./Bytes/Byte");
-            if (byteNodes.Count != tileBytes.Count)
-            {
-                throw new InvalidDataException(name + ": " + byteNodes.Count + " bytes, its tile " + tile_name + " has " + tileBytes.Count + ".");
-            }
             for (int k = 0; k < byteNodes.Count; k++)
             {
                 ByteBLO tileByte = tileBytes[k];

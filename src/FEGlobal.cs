@@ -127,20 +127,6 @@ namespace GARVOVAN
             {
                 strERR = "Please setup data for Flash process before you continue process";
             }
-            else
-            {
-                foreach (FEProcess process in new[] { Pflash, Perase })
-                {
-                    for (int i = 0; i < process._Process.Count; i++)
-                    {
-                        int step = StepIndex(process[i]);
-                        if (step < 0 || (process == Pflash && step == (int)DongleActionType.flashes) || (process == Perase && step == (int)DongleActionType.erases))
-                        {
-                            strERR = "Step " + (i + 1) + " (" + process[i] + ") cannot run in the " + (process == Pflash ? "Flash" : "Erase") + " process";
-                        }
-                    }
-                }
-            }
             return strERR.Length == 0;
         }
 

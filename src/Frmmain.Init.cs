@@ -81,7 +81,6 @@ namespace GARVOVAN
         internal ToolStripMenuItem MnuTileOff;
         internal ToolStripMenuItem MnuProductStore;
         internal ToolStripMenuItem MnuLogin;
-        internal ToolStripMenuItem MnuExit;
         internal ToolStripMenuItem MnuTools;
         internal ToolStripMenuItem MnuFlashTest;
         internal ContextMenuStrip MnuItem;
@@ -129,7 +128,6 @@ namespace GARVOVAN
             MnuTileOff = new ToolStripMenuItem { Text = "&Tile Off..." };
             MnuProductStore = new ToolStripMenuItem { Text = "&Product Store..." };
             MnuLogin = new ToolStripMenuItem { Text = "Technical &Password..." };
-            MnuExit = new ToolStripMenuItem { Text = "E&xit" };
             MnuTools = new ToolStripMenuItem { Text = "&Tools" };
             MnuCommunicationSetting = new ToolStripMenuItem { Text = "&Communication Setting (Dongle II)..." };
             MnuCodingMatrix = new ToolStripMenuItem { Text = "Coding &Matrix..." };
@@ -199,7 +197,7 @@ namespace GARVOVAN
             // MainMenu
             //
             TsMaskType.DropDownItems.AddRange(new ToolStripItem[] { TsNoMask, TsMaskRead, tsMaskWrite, tsMaskRW });
-            MnuFile.DropDownItems.AddRange(new ToolStripItem[] { DownloadToolStripMenuItem, mnuSetting, MnuTileOff, MnuProductStore, MnuLogin, new ToolStripSeparator(), MnuExit });
+            MnuFile.DropDownItems.AddRange(new ToolStripItem[] { DownloadToolStripMenuItem, mnuSetting, MnuTileOff, MnuProductStore, MnuLogin });
             MnuTools.DropDownItems.AddRange(new ToolStripItem[] { MnuCommunicationSetting, MnuCodingMatrix, TsMaskType, TsToFactory, new ToolStripSeparator(), mnuFlash, mnuErase, MnuFlashTest });
             MainMenu.Items.AddRange(new ToolStripItem[] { MnuFile, MnuTools });
             MainMenu.Location = new Point(0, 0);
@@ -313,7 +311,6 @@ namespace GARVOVAN
             MnuItem.Opening += MnuItem_Opening;
             MnuLogin.Click += (s, e) => { using (var login = new FrmLogin()) login.ShowDialog(); };
             MnuFlashTest.Click += (s, e) => { Hide(); FrmFlashTest test = new FrmFlashTest(); test.FormClosed += (s2, e2) => Show(); test.Show(); };
-            MnuExit.Click += (s, e) => Close();
             MnuTileOff.Click += (s, e) => { Hide(); FrmTileoff tileoff = new FrmTileoff(); tileoff.FormClosed += (s2, e2) => Show(); tileoff.Show(); };
             MnuProductStore.Click += MnuProductStore_Click;
             ResumeLayout(false);
@@ -398,7 +395,7 @@ namespace GARVOVAN
             e.Cancel = selectedItem == null;
         }
 
-        /// <summary>The settings tab: the chosen tile becomes the current one and its option rows are laid out.</summary>
+        /// <summary>The settings tab: the chosen tile becomes the current one; the tab handler lays out its option rows.</summary>
         private void SetTabRegulator_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (SIO.SelectedIndex < 0 || SIO.SelectedIndex >= Globals.TileBuf.Item.Count)
@@ -406,14 +403,9 @@ namespace GARVOVAN
                 return;
             }
             Globals.TileCurrent = Globals.TileBuf.Item[SIO.SelectedIndex];
-            Panel settingPanel = Globals.pansetting;
-            if (Globals.GraphSignal == 0)
+            if (Tabmain.SelectedIndex == 1)
             {
-                Globals.setSettings_2Col(ref Globals.TileCurrent.Summary.ComboSetting, ref Globals.TileCurrent.Summary.ComboOptions, ref settingPanel);
-            }
-            else
-            {
-                Globals.setSettings_1Col(ref Globals.TileCurrent.Summary.ComboSetting, ref Globals.TileCurrent.Summary.ComboOptions, ref settingPanel);
+                Tabmain_SelectedIndexChanged_1(Tabmain, EventArgs.Empty);
             }
         }
 

@@ -70,10 +70,6 @@ namespace GARVOVAN
             register = node.SelectSingleNode("./register").InnerText;
             mask = Mfunction.HEX_TO_DEC(node.SelectSingleNode("./mask").InnerText);
             byteIndex = owner.AllBytes().FindIndex(b => Mfunction.Compare(b.name, register));
-            if (byteIndex < 0 || mask == 0)
-            {
-                throw new InvalidDataException("Option " + name + ": no byte " + register + " or an empty mask.");
-            }
             while ((mask & Mfunction.Pow2[shift]) == 0)
             {
                 shift++;

@@ -88,14 +88,10 @@ namespace GARVOVAN
             return Item.Find(t => Mfunction.Compare(t.name, name));
         }
 
-        /// <summary>Reads Data\&lt;name&gt;.tile and adds it; throws when it is missing or not a tile.</summary>
+        /// <summary>Reads Data\&lt;name&gt;.tile and adds it.</summary>
         public TileBLO LoadTile(string name, DieBLO die)
         {
             XmlNode node = ImportDatabase.Load(DieBLO.DataDir + name + ".tile").SelectSingleNode("/tile");
-            if (node == null)
-            {
-                throw new InvalidDataException(name + ".tile is not a tile file.");
-            }
             TileBLO tile = new TileBLO();
             tile.addnode(node, die);
             Item.Add(tile);

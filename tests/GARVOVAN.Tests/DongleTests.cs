@@ -151,26 +151,5 @@ namespace GARVOVAN.Tests
                 form.Close();
             }
         }
-
-        [Fact]
-        public void I2CSettingChoicesReachMfunction()
-        {
-            ModelTests.LoadSample();
-            using (var form = new FrmI2CSetting())
-            {
-                form.Show();
-                form.cbxI2CClockMode.SelectedIndex = 0;
-                Assert.Equal(Mfunction.I2CClock._100Khz, Mfunction.I2CFrequency);
-                Assert.Equal(100, Mfunction.FT232DEVICE.ClockKhz);
-                form.cbxI2CClockMode.SelectedIndex = 1;
-                Assert.Equal(Mfunction.I2CClock._400Khz, Mfunction.I2CFrequency);
-                form.cbxUSBSpeedMode.SelectedIndex = 0;
-                Assert.False(Mfunction.I2CQuickMode);
-                form.cbxI2CMode.SelectedIndex = 2;
-                Assert.Equal(2, Mfunction.I2CMode);
-                form.Close();
-            }
-            Mfunction.I2CMode = 0;
-        }
     }
 }

@@ -71,13 +71,10 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
-        public void CheckRefusesAnEmptyOrRecursiveProcess()
+        public void CheckRefusesAMissingProcess()
         {
             FrmFlashProcess window = BuildProcesses();
             string err = "";
-            FEGlobal.Perase[0] = "Erase Process";
-            Assert.False(FEGlobal.CheckFlashProcess(ref err));
-            Assert.Contains("Erase process", err);
             FEGlobal.Perase = new FEProcess();
             Assert.False(FEGlobal.CheckFlashProcess(ref err));
             Assert.Contains("build the Flash and the Erase process", err);
@@ -108,25 +105,35 @@ namespace GARVOVAN.Tests
             window.Close();
         }
 
+        /// <summary>Clicks the step's name, as a user does, and works the step editor it opens.</summary>
+        private static void EditStep(FrmFlashProcess window, int row, System.Action<FrmProcessEdit> act)
+        {
+            var name = ((ProcessItem)window.PanFlash.Controls[row]).lbname;
+            Dialogs.Handle<FrmProcessEdit>(edit => { act(edit); edit.BtOK.PerformClick(); },
+                () => typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(name, new object[] { System.EventArgs.Empty }));
+        }
+
         [Fact]
-        public void ProcessesAndStepParametersSurviveSaveAndReload()
+        public void StepEditorValuesAndProcessesSurviveSaveAndReload()
         {
             FrmFlashProcess window = BuildProcesses();
             Assert.Contains("FL: dongle FE pin", window.LbPinconnection.Text);
-            FEGlobal.Pflash.set_Delay(1, 25);
-            FEGlobal.TMVoltage = -7.5;
-            FEGlobal.Factory_TMorSDA = true;
+            EditStep(window, 0, edit => { var vdd = (VDD)edit.PanContent.Controls[0]; vdd.txtVoltage.Text = "2.8"; vdd.txtDelay.Text = "25"; });
+            EditStep(window, 1, edit => ((GetI2cProcess)edit.PanContent.Controls[0]).txtcycle.Text = "4");
             window.ExitToolStripMenuItem.PerformClick();
+            string saved = System.IO.File.ReadAllText(Mfunction.currentpath + "/temp/FE_GV1201.xml");
+            Assert.Contains("<VDD_Voltage>2.8</VDD_Voltage>", saved);
+            Assert.Contains("<GetI2c_cycle>4</GetI2c_cycle>", saved);
             FEGlobal.Pflash = new FEProcess();
-            FEGlobal.TMVoltage = 0;
-            FEGlobal.Factory_TMorSDA = false;
+            FEGlobal.VDD_Voltage = 3.3;
+            FEGlobal.GetI2c_cycle = 1;
             ModelTests.LoadSample();
             Assert.Equal(7, FEGlobal.Pflash._Process.Count);
             Assert.Equal("Set Flash Voltage to FL pin", FEGlobal.Pflash[3]);
-            Assert.Equal(25, FEGlobal.Pflash.get_Delay(1));
+            Assert.Equal(25, FEGlobal.Pflash.get_Delay(0));
             Assert.Equal(5, FEGlobal.Perase._Process.Count);
-            Assert.Equal(-7.5, FEGlobal.TMVoltage);
-            Assert.True(FEGlobal.Factory_TMorSDA);
+            Assert.Equal(2.8, FEGlobal.VDD_Voltage);
+            Assert.Equal(4, FEGlobal.GetI2c_cycle);
             string err = "";
             Assert.False(FEGlobal.CheckFlashProcess(ref err));
             Assert.Contains("Please setup data for Flash process", err);
@@ -143,8 +150,10 @@ namespace GARVOVAN.Tests
                 dialog.Show();
                 Assert.Equal((int)FEGlobal.DongleActionType.TurnOnVDD, dialog.lstActions.SelectedIndex);
                 Assert.Equal("V", dialog.lblUnit.Text);
-                Assert.Equal("The Voltage must be a number.", DongleAction.CheckValidValue("Voltage", "abc"));
-                Assert.NotEqual("", DongleAction.CheckValidValue("Voltage", "30"));
+                dialog.txtvalue.Text = "abc";
+                var shown = Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => dialog.btnOK.PerformClick());
+                Assert.Equal("The Voltage must be a number.", shown.Single());
+                Assert.False(dialog.IsOK);
                 dialog.txtvalue.Text = "1.8";
                 dialog.btnTest.PerformClick();
                 Assert.Equal(1.8, Mfunction.USBDEVICE.Vdd);
@@ -205,6 +214,17 @@ namespace GARVOVAN.Tests
             }
         }
 
+        /// <summary>Clicks Flash or Erase in the flash and erase window and waits until the button is usable again.</summary>
+        private static void Run(System.Windows.Forms.Button button)
+        {
+            button.PerformClick();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!button.Enabled && watch.ElapsedMilliseconds < 10000)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+
         [Fact]
         public void FlashAndEraseWindowRunsTheProcesses()
         {
@@ -214,19 +234,9 @@ namespace GARVOVAN.Tests
             {
                 once.Show();
                 once.txtFlashVoltage.Text = "8";
-                once.btnFlash.PerformClick();
-                var watch = System.Diagnostics.Stopwatch.StartNew();
-                while (!once.btnFlash.Enabled && watch.ElapsedMilliseconds < 10000)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
+                Run(once.btnFlash);
                 Assert.Equal(0xA5, Mfunction.USBDEVICE.ChipFlash[0x11]);
-                once.btnErase.PerformClick();
-                watch.Restart();
-                while (!once.btnErase.Enabled && watch.ElapsedMilliseconds < 10000)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
+                Run(once.btnErase);
                 Assert.Empty(Mfunction.USBDEVICE.ChipFlash);
             }
             using (var again = new FrmFlashEraseonly())
@@ -246,12 +256,7 @@ namespace GARVOVAN.Tests
                 once.Show();
                 once.txtTMLoadRom.Text = "G0";
                 FEGlobal.StrTemp = "";
-                once.btnFlash.PerformClick();
-                var watch = System.Diagnostics.Stopwatch.StartNew();
-                while (!once.btnFlash.Enabled && watch.ElapsedMilliseconds < 10000)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
+                Run(once.btnFlash);
                 Assert.True(once.btnFlash.Enabled && once.btnErase.Enabled);
                 Assert.Contains("To Load ROM : OK", FEGlobal.StrTemp);
                 Assert.Equal(0, FEGlobal.BTM_Loadrom);

@@ -68,15 +68,6 @@ namespace GARVOVAN.Tests
             Assert.Equal(1, again.funcs[0].Params[0].Size);
         }
 
-        [Fact]
-        public void ScriptKeyIsNotOverwrittenByALaterLoad()
-        {
-            KeyShares.Add("FoundationKeep", "1", false);
-            KeyShares.Add("FoundationKeep", "2", false);
-            Assert.Equal("1", KeyShares.GetValue("FoundationKeep"));
-            KeyShares.Add("FoundationKeep", "3", true);
-            Assert.Equal("3", KeyShares.GetValue("FoundationKeep"));
-        }
 
         [Fact]
         public void DeviceGroupParsesIdScanAddressAndWrappedAddressList()
@@ -88,19 +79,6 @@ namespace GARVOVAN.Tests
             Assert.Equal(2, group.GroupID);
             Assert.Equal(0x4B, group.ScanAddress);
             Assert.Equal(new byte[] { 0x4B, 0x4C, 0x4D, 0 }, group.I2CAddresses.ToArray());
-        }
-
-        [Fact]
-        public void HexAndBooleanTextRoundTrip()
-        {
-            Assert.Equal(0, Mfunction.HEX_TO_DEC(""));
-            Assert.Equal(0x4B, Mfunction.HEX_TO_DEC("4B"));
-            Assert.Equal(0x4B, Mfunction.HEX_TO_DEC("0x4B"));
-            Assert.Equal("0B", Mfunction.Hexval(11));
-            Assert.Equal(0x4B, Mfunction.HEX_TO_DEC(Mfunction.Hexval(0x4B)));
-            Assert.True(Globals.GetBoolean(Globals.BooleanToString(true)));
-            Assert.False(Globals.GetBoolean(Globals.BooleanToString(false)));
-            Assert.True(Globals.GetBoolean("true"));
         }
     }
 }

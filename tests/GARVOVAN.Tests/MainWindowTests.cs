@@ -38,8 +38,8 @@ namespace GARVOVAN.Tests
             Assert.Equal("GV1201", main.LstDie.SelectedItem);
             Assert.Equal(3, main.Panel3.Controls.Count);
             Assert.Equal(3, main.SIO.TabPages.Count);
-            Assert.Equal(2, Globals.pansetting.Controls.Count);
             main.Tabmain.SelectedIndex = 1;
+            Assert.Equal(2, Globals.pansetting.Controls.Count);
             main.SIO.SelectedIndex = 1;
             Assert.Equal("buck", Globals.TileCurrent.name);
             main.Tabmain.SelectedIndex = 3;
@@ -65,7 +65,9 @@ namespace GARVOVAN.Tests
             Power("OFF");
             Assert.Equal(0.0, Mfunction.USBDEVICE.Vdd);
             Assert.Equal("Power OFF", main.Tsstatus.Text);
-            Assert.Equal("OFF", new AccessControlStorage { DieName = "GV1201" }.OpenFile() ? Globals.ACStorage.CipsPoweronScript : "");
+            var stored = new AccessControlStorage { DieName = "GV1201" };
+            Assert.True(stored.OpenFile());
+            Assert.Equal("OFF", stored.CipsPoweronScript);
             Close(main);
         }
 
@@ -77,6 +79,29 @@ namespace GARVOVAN.Tests
             main.Tsprogram.PerformClick();
             Assert.Equal(0x0B, Mfunction.USBDEVICE.ChipRegisters[0x10]);
             Assert.Equal(0x01, Mfunction.USBDEVICE.ChipRegisters[0x30]);
+            Close(main);
+        }
+
+        [Fact]
+        public void RegisterChangeDialogWritesThenReadsAChipRegister()
+        {
+            Frmmain main = Start();
+            Usbs.Usb.VDD = 3.3;
+            string shown = "";
+            byte written = 0;
+            Dialogs.Handle<ACT27110_Chg>(dialog =>
+            {
+                dialog.txtAddress.Text = "40";
+                dialog.txtValue.Text = "3C";
+                dialog.btnWrite.PerformClick();
+                written = Mfunction.USBDEVICE.ChipRegisters[0x40];
+                Mfunction.USBDEVICE.ChipRegisters[0x40] = 0x3D;
+                dialog.btnRead.PerformClick();
+                shown = dialog.lblResult.Text + " " + dialog.txtValue.Text;
+                dialog.Close();
+            }, () => { main.Tabmain.SelectedTab = main.TabPage6; main.Button1.PerformClick(); });
+            Assert.Equal(0x3C, written);
+            Assert.Equal("Read 3D 3D", shown);
             Close(main);
         }
 
@@ -159,6 +184,7 @@ namespace GARVOVAN.Tests
         public void GraphBuildsFromTheDefaultSettings()
         {
             Frmmain main = Start();
+            main.Tabmain.SelectedIndex = 1;
             Dialogs.Handle<FrmDfSetting>(dialog => Dialogs.Answer(DialogResult.Yes, () => dialog.btn_OK.PerformClick()), () => main.Tsupdategraph.PerformClick());
             Control graph = SequenceGraphView.GetInstance().GetControl();
             Assert.Same(main, graph.Parent);
@@ -228,6 +254,8 @@ namespace GARVOVAN.Tests
             string original = File.ReadAllText(die);
             File.WriteAllText(Path.Combine(root, "DieLib", "GV1201.die"), original.Replace("<version>1</version>", "<version>2</version>"));
             File.WriteAllText(Path.Combine(root, "TileLib", "extra.tile"), "<tile><name>extra</name><version>1</version></tile>");
+            string ldo = Path.Combine(Mfunction.currentpath, "Data", "ldo.tile");
+            File.WriteAllText(Path.Combine(root, "TileLib", "ldo.tile"), File.ReadAllText(ldo).Replace("<version>1</version>", "<version>0</version>"));
             var server = FtpServer.Start(root, 2122, "lib", "secret");
             try
             {
@@ -243,6 +271,7 @@ namespace GARVOVAN.Tests
                 Dialogs.Handle<FrmFTPCMISetting>(dialog => dialog.btnOK.PerformClick(), () => main.DownloadToolStripMenuItem.PerformClick());
                 Assert.Contains("<version>2</version>", File.ReadAllText(die));
                 Assert.True(File.Exists(Path.Combine(Mfunction.currentpath, "Data", "extra.tile")));
+                Assert.Contains("<version>1</version>", File.ReadAllText(ldo));
                 Close(main);
             }
             finally

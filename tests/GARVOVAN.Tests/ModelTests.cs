@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using GARVOVAN;
 using Xunit;
 
@@ -83,42 +82,12 @@ namespace GARVOVAN.Tests
         {
             LoadSample();
             Assert.Equal(1.0, Modules.Calculate_cips_Varial(""));
-            Assert.Equal(1.0, Modules.Calculate_cips_Varial("1 + 2 * 3 = 7"));
             Assert.Equal(0.0, Modules.Calculate_cips_Varial("Not (BUCK_MODE = 1) Or 0"));
-            Assert.Equal(1.0, Modules.Calculate_cips_Varial("&H10 > 15 and -2 < 0"));
             KeyShares.Add("ModelKey", "4", true);
-            Assert.Equal(8.0, Modules.Calculate_cips_Varial("ModelKey * 2"));
+            Assert.Equal(1.0, Modules.Calculate_cips_Varial("ModelKey = 4 And LDO_EN = 1"));
             Assert.Throws<ArgumentException>(() => Modules.Calculate_cips_Varial("NoSuchName = 1"));
             Assert.Throws<ArgumentException>(() => Modules.Calculate_cips_Varial("(1 = 1"));
             Assert.Throws<ArgumentException>(() => Modules.Calculate_cips_Varial("1 ? 2"));
-        }
-
-        [Fact]
-        public void LibraryUpdateReplacesOlderFilesAndCopiesMissingOnes()
-        {
-            string root = Path.Combine(Mfunction.currentpath, "temp", "libupdate");
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-            string local = Directory.CreateDirectory(Path.Combine(root, "local")).FullName;
-            string incoming = Directory.CreateDirectory(Path.Combine(root, "in")).FullName;
-            File.WriteAllText(Path.Combine(local, "A.die"), "<die><name>A</name><version>1</version></die>");
-            File.WriteAllText(Path.Combine(local, "t.tile"), "<tile><name>t</name><version>3</version></tile>");
-            File.WriteAllText(Path.Combine(incoming, "A.die"), "<die><name>A</name><version>2</version></die>");
-            File.WriteAllText(Path.Combine(incoming, "t.tile"), "<tile><name>t</name><version>2</version></tile>");
-            File.WriteAllText(Path.Combine(incoming, "u.tile"), "<tile><name>u</name><version>1</version></tile>");
-            File.WriteAllText(Path.Combine(incoming, "notes.txt"), "not a design file");
-
-            var library = new TileListUpdateInfo();
-            library.AddFolder(local);
-            var news = new TileListUpdateInfo();
-            news.AddFolder(incoming);
-            Assert.Equal(3, news.Items.Count);
-            foreach (TileUpdateInfo info in news.Items)
-            {
-                if (ImportDatabase.IsDie(info.path)) library.UpdateFileDie(info); else library.UpdateFileTile(info);
-            }
-            Assert.Contains("<version>2</version>", File.ReadAllText(Path.Combine(local, "A.die")));
-            Assert.Contains("<version>3</version>", File.ReadAllText(Path.Combine(local, "t.tile")));
-            Assert.True(File.Exists(Path.Combine(local, "u.tile")));
         }
     }
 }

@@ -39,32 +39,27 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
-        public void I2CChoicesAndStoredRegistersComeBackWithTheDie()
+        public void StoredI2CChoicesAndRegistersComeBackWithTheDieAndTheLockedDialogShowsThem()
         {
+            string file = Mfunction.currentpath + "/temp/ProductStorage_GV1201.xml";
+            File.WriteAllText(file, "<ProductStorage><DieName>GV1201</DieName><I2CQuickMode>False</I2CQuickMode><I2CFrequency>0</I2CFrequency>" +
+                "<registers><Register><address>10</address><value>5A</value></Register></registers></ProductStorage>");
             Frmmain main = MainWindowTests.Start();
-            Globals.glbDisplayLevel = 0;
-            Dialogs.Handle<FrmI2CSetting>(dialog =>
-            {
-                dialog.cbxI2CClockMode.SelectedIndex = 0;
-                dialog.cbxUSBSpeedMode.SelectedIndex = 0;
-                dialog.Close();
-            }, () => main.tsbtnCipsConfig.PerformClick());
-            Globals.glbDisplayLevel = 1;
-            Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
-            Mfunction.I2CQuickMode = true;
-            main.Close();
-            main = MainWindowTests.Start();
-            Assert.Equal(Mfunction.I2CClock._100Khz, Mfunction.I2CFrequency);
-            Assert.False(Mfunction.I2CQuickMode);
-
             main.MnuProductStore.PerformClick();
             FrmProductStore store = Application.OpenForms.OfType<FrmProductStore>().Single();
-            Assert.Equal(5, store.DGcoding.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-            Assert.Equal("10", store.DGcoding[0, 0].Value);
-            Assert.Equal("00001011", store.DGcoding[1, 0].Value);
+            Assert.Equal(1, store.DGcoding.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal("01011010", store.DGcoding[1, 0].Value);
             store.Close();
+            string shown = "";
+            Dialogs.Handle<FrmI2CSetting>(dialog =>
+            {
+                shown = dialog.cbxI2CClockMode.Enabled + " " + dialog.cbxUSBSpeedMode.Enabled + " " + dialog.cbxI2CClockMode.Text + " " + dialog.cbxUSBSpeedMode.SelectedIndex;
+                dialog.Close();
+            }, () => main.tsbtnCipsConfig.PerformClick());
+            Assert.Equal("False False 100 Khz 0", shown);
+            Assert.Equal(100, Mfunction.FT232DEVICE.ClockKhz);
             main.Close();
-            File.Delete(Mfunction.currentpath + "/temp/ProductStorage_GV1201.xml");
+            File.Delete(file);
             Mfunction.I2CFrequency = Mfunction.I2CClock._400Khz;
             Mfunction.I2CQuickMode = true;
         }
