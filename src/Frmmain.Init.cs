@@ -310,14 +310,22 @@ namespace GARVOVAN
             DGregisters.CellEndEdit += DGregisters_CellEndEdit;
             MnuItem.Opening += MnuItem_Opening;
             MnuLogin.Click += (s, e) => { using (var login = new FrmLogin()) login.ShowDialog(); };
-            MnuFlashTest.Click += (s, e) => { Hide(); FrmFlashTest test = new FrmFlashTest(); test.FormClosed += (s2, e2) => Show(); test.Show(); };
-            MnuTileOff.Click += (s, e) => { Hide(); FrmTileoff tileoff = new FrmTileoff(); tileoff.FormClosed += (s2, e2) => Show(); tileoff.Show(); };
+            MnuFlashTest.Click += (s, e) => ShowInstead(new FrmFlashTest());
+            MnuTileOff.Click += (s, e) => ShowInstead(new FrmTileoff());
             MnuProductStore.Click += MnuProductStore_Click;
             ResumeLayout(false);
             PerformLayout();
         }
 
         // ---- The die and its views ----
+
+        /// <summary>Hides the main window while the window is open; it comes back however that window closes.</summary>
+        private void ShowInstead(Form window)
+        {
+            Hide();
+            window.FormClosed += (s, e) => Show();
+            window.Show();
+        }
 
         private void LstDie_SelectedIndexChanged(object sender, EventArgs e)
         {
