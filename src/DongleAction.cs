@@ -32,7 +32,7 @@ namespace GARVOVAN
             "Writes 0 to the test-mode register: the chip leaves test mode.",
             "Reads the data's registers back and checks that they are blank (0).",
             "Reads the data's registers back and checks them against the data.",
-            "Looks for the chip on I2C and keeps its address as the test-mode address.",
+            "Looks for the chip on I2C; the dongle keeps the address found for the next steps.",
             "Puts the chip in factory mode with the access-control password.",
             "Checks that the chip answers on I2C.",
             "Runs the erase process.",

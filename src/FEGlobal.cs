@@ -321,13 +321,20 @@ namespace GARVOVAN
         /// <summary>Looks for the chip up to GetI2c_cycle times; the address found becomes the dongle's ScanAddress.</summary>
         private static bool GetI2C()
         {
-            if (GetI2c_Testmodevoltage)
+            if (GetI2c_Testmodevoltage && !GetI2c_TMorSDA)
             {
-                TestmodeVoltage(true, GetI2c_TMorSDA, GetI2c_voltage);
+                TestmodeVoltage(true, false, GetI2c_voltage);
             }
             bool found = false;
             for (int i = 0; i < Math.Max(GetI2c_cycle, 1) && !found; i++)
             {
+                if (GetI2c_Testmodevoltage && GetI2c_TMorSDA)
+                {
+                    // SDA carries the voltage only with the external I2C disconnected: release it before detecting.
+                    TestmodeVoltage(true, true, GetI2c_voltage);
+                    ClsDelayObject.Wait(GetI2c_time);
+                    TestmodeVoltage(false, true, 0);
+                }
                 found = Usbs.Usb.DetectI2C();
                 if (!found)
                 {

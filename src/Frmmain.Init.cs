@@ -447,7 +447,7 @@ namespace GARVOVAN
                 place.Key.ByteValue[place.Value] = Mfunction.HEX_TO_DEC(Convert.ToString(DGregisters[3, e.RowIndex].Value));
                 Globals.CtrByteChange = true;
             }
-            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            catch (OverflowException)
             {
                 MessageBox.Show("A register value is a hex byte (00 to FF).", "Registers");
             }
@@ -731,6 +731,10 @@ namespace GARVOVAN
         {
             Globals.TileBuf.Item[0].Summary.UpdateAllCombo();
             SetTabConfiguration();
+            if (Tabmain.SelectedIndex == 2)
+            {
+                FillRegisters();
+            }
         }
 
         private void MnuReadItem_Click(object sender, EventArgs e) { ReadItems(SelectedItem()); }

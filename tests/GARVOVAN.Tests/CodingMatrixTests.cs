@@ -88,6 +88,7 @@ namespace GARVOVAN.Tests
         public void ExportToMainGUIWritesTheGridIntoTheDieRegistersAndTheMainWindowShowsThem()
         {
             Frmmain main = MainWindowTests.Start();
+            main.Tabmain.SelectedIndex = 2;
             main.MnuCodingMatrix.PerformClick();
             using (FrmCodingMatrix form = Application.OpenForms.OfType<FrmCodingMatrix>().Last())
             {
@@ -97,6 +98,7 @@ namespace GARVOVAN.Tests
                 Assert.Equal(0x08, Globals.Die.instances.Item[0].ByteValue[0]);
                 Assert.Equal("Off", Globals.TileBuf.Item[0].Summary.ComboSetting[0].cbxValues.SelectedItem);
                 Assert.Contains("  08  00001000", main.Panel3.Controls[0].Controls[0].Text);
+                Assert.Equal("08", main.DGregisters[3, 0].Value);
             }
             main.Close();
         }

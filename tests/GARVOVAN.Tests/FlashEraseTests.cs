@@ -34,6 +34,7 @@ namespace GARVOVAN.Tests
             FEGlobal.EraseVoltage = 10;
             FEGlobal.EraseTime = 2;
             FEGlobal.BTM_Loadrom = 0xF0;
+            FEGlobal.GetI2c_Testmodevoltage = false;
             var window = MyProject.Forms.FrmFlashProcess;
             window.Show();
             foreach (string step in new[] { "Turn on VDD", "Get I2C", "To Flash Testmode", "Set Flash Voltage to FL pin", "To Load ROM", "To Check Flash", "To Zero Testmode" })
@@ -53,8 +54,10 @@ namespace GARVOVAN.Tests
             FrmFlashProcess window = BuildProcesses();
             string err = "";
             Assert.True(FEGlobal.CheckFlashProcess(ref err), err);
+            EditStep(window, 1, edit => { var getI2c = (GetI2cProcess)edit.PanContent.Controls[0]; getI2c.chbTestmodeVoltage.Checked = true; getI2c.chbTMorSDA.Checked = true; });
             FEGlobal.StrTemp = "";
             Assert.True(FEGlobal.Flash(), FEGlobal.StrTemp);
+            Assert.Equal(0x25, Usbs.Usb.ScanAddress);
             Assert.Equal(0xA5, Mfunction.USBDEVICE.ChipFlash[0x11]);
             Assert.Equal(FEGlobal.ByteAddress.Count, Mfunction.USBDEVICE.ChipFlash.Count);
 
