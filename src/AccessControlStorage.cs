@@ -277,8 +277,8 @@ namespace GARVOVAN
                 // DieName picks the file. For example, "A" gives temp\AccessControl_A.xml, and a
                 // null DieName gives AccessControl_.xml.
                 string FilePath = Mfunction.currentpath + "\\temp\\AccessControl_" + DieName + ".xml";
-                // Cleared before loading because a missing file returns early. After a successful
-                // load Dirty can still be true, since the setters run.
+                // Cleared before loading because a missing file returns early, and again after a
+                // successful load, since the setters raise it.
                 Dirty = false;
                 if (Microsoft.VisualBasic.FileIO.FileSystem.FileExists(FilePath) == false) return false;
 
@@ -297,6 +297,7 @@ namespace GARVOVAN
                     // this still returns true and nothing changes.
                     foreach (XmlNode node in testItems)
                         addnode(node);
+                    Dirty = false;
                     return true;
                 }
                 return false;

@@ -1264,7 +1264,7 @@ namespace GARVOVAN
 				bool result;
 				if (this.Version == 2)
 				{
-					result = (((long)Value & (long)Math.Round(Math.Pow(2.0, 4.0)) & ((long)Value & (long)Math.Round(Math.Pow(2.0, 0.0)) | ((long)Value & (long)Math.Round(Math.Pow(2.0, 1.0)))) & ((long)Value & (long)Math.Round(Math.Pow(2.0, 3.0))) & -((this.Vboost > 0.0) ? 1 : 0)) == 0L);
+					result = !((Value & 16) != 0 & ((Value & 1) != 0 | (Value & 2) != 0) & (Value & 8) != 0 & this.Vboost > 0.0);
 				}
 				else
 				{
@@ -1281,7 +1281,7 @@ namespace GARVOVAN
 				bool result;
 				if (this.Version == 2)
 				{
-					result = (((long)Value & (long)Math.Round(Math.Pow(2.0, 6.0)) & ((long)Value & (long)Math.Round(Math.Pow(2.0, 7.0))) & ((long)Value & (long)Math.Round(Math.Pow(2.0, 2.0))) & -((this.Vboost > 0.0) ? 1 : 0)) == 0L);
+					result = !((Value & 64) != 0 & (Value & 128) != 0 & (Value & 4) != 0 & this.Vboost > 0.0);
 				}
 				else
 				{

@@ -27,7 +27,7 @@ namespace GARVOVAN
             script = loaded;
         }
 
-        /// <summary>Replaces the loaded script by the file's; false (and an empty script) when it is missing.</summary>
+        /// <summary>Replaces the loaded script by the file's; false (and an empty script) when it is missing or malformed.</summary>
         public bool LoadFile(string path)
         {
             script = new exec();

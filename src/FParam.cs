@@ -1,5 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using System.Security;
 using System.Xml;
 
 namespace GARVOVAN
@@ -144,11 +145,12 @@ namespace GARVOVAN
 
 		public void SaveText(ref string DesText)
 		{
-			// All five fields are always written. A null string comes out as empty text.
+			// All five fields are always written, the text ones escaped for XML. A null string
+			// comes out as empty text.
 			DesText = DesText + "<Param>";
-			DesText = DesText + "<Name>" + _Name + "</Name>";
-			DesText = DesText + "<Description>" + _Description + "</Description>";
-			DesText = DesText + "<Value>" + _Value + "</Value>";
+			DesText = DesText + "<Name>" + SecurityElement.Escape(_Name) + "</Name>";
+			DesText = DesText + "<Description>" + SecurityElement.Escape(_Description) + "</Description>";
+			DesText = DesText + "<Value>" + SecurityElement.Escape(_Value) + "</Value>";
 			DesText = DesText + "<Type>" + Conversions.ToString(_type) + "</Type>";
 			DesText = DesText + "<Size>" + Conversions.ToString(_size) + "</Size>";
 			DesText = DesText + "</Param>";

@@ -25,6 +25,7 @@ namespace GARVOVAN
 			txttime.Text = Conversions.ToString(FEGlobal.Factory_time);
 			chbDetectI2C1.Checked = FEGlobal.Factory_DetectI2C1;
 			chbDetectI2C2.Checked = FEGlobal.Factory_DetectI2C2;
+			chbWritePassword.Checked = FEGlobal.Factory_WritePassword;
 			chbTestmodeVoltage.Checked = FEGlobal.Factory_TestmodeVoltage;
 			chbTMorSDA.Checked = FEGlobal.Factory_TMorSDA;
             double AbsValue = 0.0;
@@ -41,13 +42,13 @@ namespace GARVOVAN
                     return;
                 }
             }
-            // A magnitude above the last item (23.5) selects it; exactly 23.5 or NaN matches no
-            // branch and selects nothing.
+            // A magnitude at or above the last item (23.5) selects it; NaN matches no branch and
+            // selects nothing.
             if (System.Math.Abs(Microsoft.VisualBasic.Conversion.Val(cbnVoltage.Items[0])) > AbsValue)
             {
                 cbnVoltage.SelectedIndex = 0;
             }
-            else if (System.Math.Abs(Microsoft.VisualBasic.Conversion.Val(cbnVoltage.Items[cbnVoltage.Items.Count - 1])) < AbsValue)
+            else if (System.Math.Abs(Microsoft.VisualBasic.Conversion.Val(cbnVoltage.Items[cbnVoltage.Items.Count - 1])) <= AbsValue)
             {
                 cbnVoltage.SelectedIndex = cbnVoltage.Items.Count - 1;
             }

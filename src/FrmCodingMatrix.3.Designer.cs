@@ -735,6 +735,7 @@ namespace GARVOVAN
             {
               ProjectData.SetProjectError(ex);
                   Exception ex2 = ex;
+                 MessageBox.Show(ex.Message, "Coding Matrix");
                  ProjectData.ClearProjectError();
             }
         }

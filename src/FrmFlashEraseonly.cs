@@ -36,8 +36,8 @@ namespace GARVOVAN
 
 		private void FrmFlashEraseonly_Paint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawRectangle(new Pen(Color.FromArgb(180, 180, 180), 1), 0, 0, this.Width - 1, this.Height - 1);
-			e.Graphics.DrawRectangle(new Pen(Color.FromArgb(192, 192, 192), 1), 1, 1, this.Width - 2, this.Height - 2);
+			using (Pen pen = new Pen(Color.FromArgb(180, 180, 180), 1)) e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
+			using (Pen pen = new Pen(Color.FromArgb(192, 192, 192), 1)) e.Graphics.DrawRectangle(pen, 1, 1, this.Width - 2, this.Height - 2);
 		}
 
 		private void btmin_Click(object sender, EventArgs e)

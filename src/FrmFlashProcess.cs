@@ -583,6 +583,8 @@ namespace GARVOVAN
 		public void SetFProcess()
 		{
 			Panel panel = PanFlash;
+			// The old rows are disposed, not only removed.
+			for (int r = panel.Controls.Count - 1; r >= 0; r--) panel.Controls[r].Dispose();
 			panel.Controls.Clear();
 			if (FEGlobal.Pflash != null)
 			{
@@ -621,6 +623,8 @@ namespace GARVOVAN
 		public void SetEprocess()
 		{
 			Panel panel = PanErase;
+			// The old rows are disposed, not only removed.
+			for (int r = panel.Controls.Count - 1; r >= 0; r--) panel.Controls[r].Dispose();
 			panel.Controls.Clear();
 			if (FEGlobal.Perase != null)
 			{

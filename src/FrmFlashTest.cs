@@ -157,6 +157,9 @@ namespace GARVOVAN
 
         public void setRun()
         {
+            // Start stays off while a run loops, so a click that DoEvents lets through cannot
+            // delete the log or start a nested run.
+            StaToolStripMenuItem.Enabled = false;
             stoped = false;
             Nstatus = 0;
             // Counters restart on every run. They are not carried over from a stopped run.
@@ -167,6 +170,7 @@ namespace GARVOVAN
 
         public void setStop()
         {
+            StaToolStripMenuItem.Enabled = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]

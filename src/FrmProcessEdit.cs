@@ -73,6 +73,11 @@ namespace GARVOVAN
 				{
 					components.Dispose();
 				}
+				// The editor panels that PanContent does not hold now are not disposed with it.
+				if (disposing)
+				{
+					VDDreset.Dispose(); TM.Dispose(); DelayOnly.Dispose(); GetI2cPro.Dispose(); FactoryPro.Dispose();
+				}
 			}
 			finally
 			{

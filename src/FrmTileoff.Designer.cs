@@ -554,6 +554,8 @@ namespace GARVOVAN
 			}
 			DieBLO die = Globals.DieBuf.DieCurrent;
 			var w = File.CreateText(path);
+			try
+			{
 			w.WriteLine("********************************************");
 			w.WriteLine("* Project               " + die.name + "                *");
 			w.WriteLine(die.description);
@@ -603,7 +605,11 @@ namespace GARVOVAN
 					}
 				}
 			}
+			}
+			finally
+			{
 			w.Close();
+			}
 			die = null;
 		}
 
@@ -625,6 +631,8 @@ namespace GARVOVAN
             TextBox txt = (TextBox)e.Control;
             if ((txt != null))
             {
+                // The grid reuses its editing box: the handler is attached once.
+                txt.TextChanged -= new EventHandler(txtbox_TextChange);
                 txt.TextChanged += new EventHandler(txtbox_TextChange);
             }
 

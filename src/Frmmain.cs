@@ -14,7 +14,7 @@ namespace GARVOVAN
 
             Frm.ShowDialog();
 
-            Frm.Close();
+            Frm.Dispose();
         }
 
         private void Button2_Click_1(object sender, EventArgs e)
@@ -28,6 +28,7 @@ namespace GARVOVAN
             {
                 Interaction.MsgBox(Globals.CipsScriptDir + Globals.Die.name + "_Program.xml" + "\r\nThe specified path does not exist.",
                     MsgBoxStyle.OkOnly, null);
+                return;
             }
             try
             {
@@ -38,13 +39,21 @@ namespace GARVOVAN
                 MessageBox.Show(ee.ToString());
             }
             // Programming runs first. If power was on, the same ExecProgram is then loaded with
-            // the power-off script, and the button is reset to its off state.
+            // the power-off script, and the button is reset to its off state; its caption and
+            // status change only when the script runs through, as with the power button.
             if (Tspower.Checked == true)
             {
                 ep.LoadFile(Globals.CipsScriptDir + "CipsPowerOff.xml");
-                ep.FactoryExec();
+                try
+                {
+                    ep.FactoryExec();
 
-                SetPowerButtonOff();
+                    SetPowerButtonOff();
+                }
+                catch (Exception ee)
+                {
+                    MessageBox.Show(ee.ToString());
+                }
                 Tspower.Checked = false;
             }
         }

@@ -981,8 +981,8 @@ namespace GARVOVAN
         // -----------------------------------
         public void Setup()
         {
-            // Any exception from Usb ends the remaining steps and is swallowed, so later boxes
-            // keep their previous contents.
+            // Any exception from Usb ends the remaining steps and is shown; later boxes keep
+            // their previous contents.
             try
             {
                 this[0] = Usb.get_ID(0);
@@ -1007,7 +1007,7 @@ namespace GARVOVAN
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Dongle");
             }
         }
 
@@ -1023,22 +1023,22 @@ namespace GARVOVAN
                 // The fourth character of the name is the line digit: "Btn3" gives 3. This depends
                 // on every wired button having a three-letter prefix and a single digit.
                 var i = (int)Math.Round(Conversion.Val(Strings.Mid(btn.Name, 4, 1)));
-                // The box is updated before the dongle call. If set_ID throws, the box keeps the
-                // new value even though the dongle was not told.
+                // The box is updated after the dongle call, so it keeps its value when set_ID
+                // throws.
                 if (Operators.CompareString(get_TxtBit(i).Text, "0", false) == 0)
                 {
-                    get_TxtBit(i).Text = "1";
                     Usb.set_ID(i, true);
+                    get_TxtBit(i).Text = "1";
                 }
                 else
                 {
-                    get_TxtBit(i).Text = "0";
                     Usb.set_ID(i, false);
+                    get_TxtBit(i).Text = "0";
                 }
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Dongle");
             }
         }
 
@@ -1069,7 +1069,7 @@ namespace GARVOVAN
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Dongle");
             }
         }
 
@@ -1086,7 +1086,7 @@ namespace GARVOVAN
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Dongle");
             }
         }
 
@@ -1103,7 +1103,7 @@ namespace GARVOVAN
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Dongle");
             }
         }
 
@@ -1123,8 +1123,8 @@ namespace GARVOVAN
                 if (dblData <= (double)13)
                 {
                     // Int floors, so values between steps go to the lower entry. Examples: 13.0
-                    // gives 32+1=33 ("13.0V"), and 5.3 gives 1+1=2 ("5.25V").
-                    Cbx6.SelectedIndex = (int)Math.Round(Conversion.Int((dblData - 5.0) / 0.25) + 1.0);
+                    // gives 32+1=33 ("13.0V"), 5.3 gives 1+1=2 ("5.25V"), and below 5 gives "0V".
+                    Cbx6.SelectedIndex = dblData < 5.0 ? 0 : (int)Math.Round(Conversion.Int((dblData - 5.0) / 0.25) + 1.0);
                 }
                 else
                 {
@@ -1155,14 +1155,13 @@ namespace GARVOVAN
                 else
                 {
                     // 1.4 is offset 0. Example: 1.8 gives 4, which becomes position 5. A value
-                    // that rounds below zero makes the checked cast throw OverflowException. The
-                    // catch swallows it and the selection is unchanged.
-                    VDD = checked((byte)Math.Round((Usb.VDD - 1.4) / 0.1));
+                    // that rounds below zero, such as 0 (the supply off), takes the "0V" entry.
+                    VDD = checked((byte)Math.Round(Math.Max(Usb.VDD - 1.4, 0.0) / 0.1));
                 }
 
                 // The +1 skips the "0V" entry at position 0. A result past the last entry (32)
                 // throws, and the catch swallows it.
-                Cbx7.SelectedIndex = VDD + 1;
+                Cbx7.SelectedIndex = Usb.VDD < 1.35 ? 0 : VDD + 1;
 
             }
             catch (Exception ex)

@@ -173,7 +173,6 @@ namespace GARVOVAN
                     return;
                 }
             }
-            Dirty = true;
         }
         public Byte get_GroupID(Int32 index)
         {
@@ -620,6 +619,7 @@ namespace GARVOVAN
             }
             catch (Exception ex)
             {
+                Interaction.MsgBox("File: '" + path + "' is not exist or can not access.");
                 return;
             }
 

@@ -1091,7 +1091,7 @@ namespace GARVOVAN
 				}
 				else
 				{
-					get_BtnBit(index).Enabled = true;
+					get_BtnBit(index).Enabled = false;
 				}
 				checked
 				{
@@ -1212,6 +1212,7 @@ namespace GARVOVAN
 			catch (Exception exc)
 			{
 				ProjectData.SetProjectError(exc);
+				MessageBox.Show(exc.Message, this.Caption);
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
@@ -58,23 +59,29 @@ namespace GARVOVAN
                     {
                         if (ImportDatabase.IsTile(tile.path))
                         {
-                            // Clears read-only and other attributes first so that File.Delete does
-                            // not fail on a read-only file.
+                            // Clears read-only and other attributes first so that the stored file
+                            // can be overwritten or deleted.
                             File.SetAttributes(tile2.path, FileAttributes.Normal);
-                            // The delete must come first: File.Copy without overwrite throws when
-                            // the target name already exists.
-                            File.Delete(tile2.path);
-                            // For example, folder "C:\data" and incoming "D:\in\A 1.die" give
-                            // "C:\data\A 1.die".
-                            File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path));
+                            // The copy comes first and overwrites, so a failed copy leaves the
+                            // stored file in place. For example, folder "C:\data" and incoming
+                            // "D:\in\A 1.die" give "C:\data\A 1.die".
+                            File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path), true);
+                            // A stored name that differs by spaces is another file: it goes.
+                            if (tile2.FileName != tile.FileName)
+                            {
+                                File.Delete(tile2.path);
+                            }
+                            tile2.path = this.folderName + @"\" + tile.FileName;
+                            tile2.FileName = tile.FileName;
+                            tile2.version = tile.version;
                         }
                     }
                     catch (Exception ex)
                     {
-                        // Any failure in the replace is swallowed here, so the caller gets no
-                        // exception and no return value.
+                        // A failure in the replace is reported; the update goes on with the next file.
                         ProjectData.SetProjectError(ex);
                         Exception exception = ex;
+                        Interaction.MsgBox(tile2.FileName + ": " + ex.Message, MsgBoxStyle.OkOnly, null);
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -83,6 +90,7 @@ namespace GARVOVAN
             {
                 // This copy is outside the try, so a failure here reaches the caller.
                 File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path));
+                this.Items.Add(new TileUpdateInfo { FileName = tile.FileName, path = this.folderName + @"\" + tile.FileName, version = tile.version });
             }
         }
 
@@ -102,14 +110,21 @@ namespace GARVOVAN
                         if (ImportDatabase.IsDie(tile.path))
                         {
                             File.SetAttributes(tile2.path, FileAttributes.Normal);
-                            File.Delete(tile2.path);
-                            File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path));
+                            File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path), true);
+                            if (tile2.FileName != tile.FileName)
+                            {
+                                File.Delete(tile2.path);
+                            }
+                            tile2.path = this.folderName + @"\" + tile.FileName;
+                            tile2.FileName = tile.FileName;
+                            tile2.version = tile.version;
                         }
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
                         Exception exception = ex;
+                        Interaction.MsgBox(tile2.FileName + ": " + ex.Message, MsgBoxStyle.OkOnly, null);
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -117,6 +132,7 @@ namespace GARVOVAN
             else if (ImportDatabase.IsDie(tile.path))
             {
                 File.Copy(tile.path, this.folderName + @"\" + Path.GetFileName(tile.path));
+                this.Items.Add(new TileUpdateInfo { FileName = tile.FileName, path = this.folderName + @"\" + tile.FileName, version = tile.version });
             }
         }
 

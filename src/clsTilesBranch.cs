@@ -635,7 +635,7 @@ namespace GARVOVAN
                     for (int l = 0; l <= num4; l++)
                     {
                         // Case-sensitive substring test, so a name like "gb_rsto2" also matches
-                        // "gb_rsto". Each matching input bus adds the suffix once more to every
+                        // "gb_rsto". The first matching input bus adds the suffix once to every
                         // main output.
                         if (this.LstBus[l].DirectionBus == bus.Direction_Bus.Input & Strings.InStr(this.LstBus[l].BusName, text, Constants.vbBinaryCompare) != 0)
                         {
@@ -665,6 +665,7 @@ namespace GARVOVAN
                                     }
                                 }
                             }
+                            break;
                         }
                     }
                 }

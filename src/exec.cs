@@ -3,6 +3,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -147,9 +148,9 @@ namespace GARVOVAN
 		public void SaveText(ref string DesText)
 		{
 			DesText = DesText + "<functions>";
-			DesText = DesText + "<Name>" + _Name + "</Name>";
-			DesText = DesText + "<Description>" + _Description + "</Description>";
-			DesText = DesText + "<Condition>" + _condition + "</Condition>";
+			DesText = DesText + "<Name>" + SecurityElement.Escape(_Name) + "</Name>";
+			DesText = DesText + "<Description>" + SecurityElement.Escape(_Description) + "</Description>";
+			DesText = DesText + "<Condition>" + SecurityElement.Escape(_condition) + "</Condition>";
 			// With an empty list, num is -1 and no function is written.
 			int num = checked(funcs.Count - 1);
 			int num2 = 0;
@@ -226,28 +227,29 @@ namespace GARVOVAN
 			}
 		}
 
-		private void LoadText(string xmlText)
+		private bool LoadText(string xmlText)
 		{
-			// Any load or parse error is discarded. Content read before the failure stays, and
-			// Open still returns true.
+			// A load or parse error gives false. Content read before the failure stays.
 			try
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
 				xmlDocument.LoadXml(xmlText);
 				LoadDoc(xmlDocument);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
+				return false;
 			}
 		}
 
 		public bool Open(string path)
 		{
 			bool result;
-			// Returns false only when the file does not exist.
+			// Returns false when the file does not exist or is not well-formed XML.
 			if (File.Exists(path))
 			{
 				string xmlText = "";
@@ -255,8 +257,7 @@ namespace GARVOVAN
 				StreamReader streamReader = File.OpenText(path);
 				xmlText = streamReader.ReadToEnd();
 				streamReader.Close();
-				LoadText(xmlText);
-				result = true;
+				result = LoadText(xmlText);
 			}
 			else
 			{

@@ -2,6 +2,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
+using System.Security;
 using System.Xml;
 
 namespace GARVOVAN
@@ -203,10 +204,10 @@ namespace GARVOVAN
 		public void SaveText(ref string DesText)
 		{
 			DesText = DesText + "<Function>";
-			DesText = DesText + "<Name>" + _Name + "</Name>";
-			DesText = DesText + "<Description>" + _Description + "</Description>";
-			DesText = DesText + "<Condition>" + _condition + "</Condition>";
-			DesText = DesText + "<Return>" + _return + "</Return>";
+			DesText = DesText + "<Name>" + SecurityElement.Escape(_Name) + "</Name>";
+			DesText = DesText + "<Description>" + SecurityElement.Escape(_Description) + "</Description>";
+			DesText = DesText + "<Condition>" + SecurityElement.Escape(_condition) + "</Condition>";
+			DesText = DesText + "<Return>" + SecurityElement.Escape(_return) + "</Return>";
 			DesText = DesText + "<ReturnType>" + Conversions.ToString(_returnType) + "</ReturnType>";
 			DesText = DesText + "<Delay>" + Conversions.ToString(_delay) + "</Delay>";
 			DesText = DesText + "<params>";

@@ -33,6 +33,8 @@ namespace GARVOVAN
 			// open.
 			Usbs.Usb.Switch_change += Load_AllSwitch;
 			Usbs.Usb.Voltage_Change += Load_Voltage;
+			// Released when the form closes, so the adapter does not call a closed form.
+			FormClosed += (s, ev) => { Usbs.Usb.Switch_change -= Load_AllSwitch; Usbs.Usb.Voltage_Change -= Load_Voltage; };
 			// Each assignment fires its SelectedIndexChanged handler, which calls set_IDConfig for
 			// that pin, so the bus pins are configured on load.
 			cbxSS.SelectedIndex = 2;
@@ -466,11 +468,13 @@ namespace GARVOVAN
 		{
 			try {
 				// Both fields are parsed as hex. Any exception, from parsing or from the write, is
-				// swallowed and nothing is shown.
-				Usbs.Usb.iWriteByte(Usbs.Usb.InternalI2c, byte.Parse(txtInternalAddress.Text, System.Globalization.NumberStyles.HexNumber), byte.Parse(txtInternalValue.Text, System.Globalization.NumberStyles.HexNumber));
+				// shown, and so is a write that the dongle refuses.
+				if (!Usbs.Usb.iWriteByte(Usbs.Usb.InternalI2c, byte.Parse(txtInternalAddress.Text, System.Globalization.NumberStyles.HexNumber), byte.Parse(txtInternalValue.Text, System.Globalization.NumberStyles.HexNumber)))
+					MessageBox.Show("Internal I2C write failed.", "Internal I2C");
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex1 = ex;
+				MessageBox.Show(ex.Message, "Internal I2C");
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -482,6 +486,7 @@ namespace GARVOVAN
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception ex1 = ex;
+				MessageBox.Show(ex.Message, "Internal I2C");
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -125,7 +125,14 @@ namespace GARVOVAN.Tests
                 typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 190, 0) });
                 Assert.NotEqual(erase, usb.SW_Erase);
+
+                usb.Vboost = 8;
+                usb.Vboost = 0;
+                usb.VDD = 0;
+                Assert.Equal(0, form.Id.Cbx6.SelectedIndex);
+                Assert.Equal(0, form.Id.Cbx7.SelectedIndex);
                 form.Close();
+                Assert.Null(typeof(DongleII).GetField("Voltage_ChangeEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usb));
             }
         }
 
@@ -148,6 +155,8 @@ namespace GARVOVAN.Tests
                 Assert.Equal(0xC5, usb.IOA);
                 port.Cbx6.SelectedIndex = 0;
                 Assert.Equal(0x97, usb.PACFG);
+                port.Mark = 0x7F;
+                Assert.False(port.Btn7.Enabled);
                 form.Close();
             }
         }

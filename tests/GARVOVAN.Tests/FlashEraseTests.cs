@@ -144,6 +144,23 @@ namespace GARVOVAN.Tests
         }
 
         [Fact]
+        public void ToFactoryEditorShowsTheStoredSettings()
+        {
+            FEGlobal.Factory_WritePassword = true;
+            FEGlobal.Factory_Voltage = -23.5;
+            using (var edit = new FrmProcessEdit { FE = new ProcessItem() })
+            {
+                edit.Show();
+                edit.SetType();
+                edit.CbnType.SelectedIndex = FEGlobal.StepIndex("To Factory");
+                var factory = (Factory)edit.PanContent.Controls[0];
+                Assert.True(factory.chbWritePassword.Checked);
+                Assert.Equal(factory.cbnVoltage.Items.Count - 1, factory.cbnVoltage.SelectedIndex);
+            }
+            FEGlobal.Factory_WritePassword = false;
+        }
+
+        [Fact]
         public void DongleActionDialogTestsAndChecksItsValue()
         {
             DongleTests.ResetDongle();
@@ -180,7 +197,11 @@ namespace GARVOVAN.Tests
                 test.Tbcycle.Text = "2";
                 test.tbvflash.Text = "8";
                 typeof(FrmFlashTest).GetField("path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(test, log);
+                bool startable = false;
+                test.tbstatus.TextChanged += (s, e) => startable |= test.tbstatus.Text == "1" && test.StaToolStripMenuItem.Enabled;
                 test.Run();
+                Assert.False(startable);
+                Assert.True(test.StaToolStripMenuItem.Enabled);
                 Assert.Equal("0", test.Tberror.Text);
                 Assert.Equal(0x0A, FEGlobal.BTM_address);
                 Mfunction.USBDEVICE.ChipAddresses.Clear();

@@ -17,6 +17,7 @@ namespace GARVOVAN.Tests
             ac.SaveFile();
             var acBack = new AccessControlStorage { DieName = "FoundationDie" };
             Assert.True(acBack.OpenFile());
+            Assert.False(acBack.Dirty);
             Assert.Equal("1F", acBack.Password);
             Assert.True(acBack.TMorSDA);
             Assert.Equal("5V", acBack.CipsPoweronScript);
@@ -47,10 +48,10 @@ namespace GARVOVAN.Tests
         {
             string path = Path.Combine(Mfunction.currentpath, "temp", "foundation_script.xml");
             File.WriteAllText(path,
-                "<functions><Name>S</Name><Condition>1</Condition>" +
+                "<functions><Name>S</Name><Condition>Mode &lt; 2</Condition>" +
                 "<keys><Key><Name>FoundationKey</Name><Value>7</Value></Key></keys>" +
-                "<Function><Name>i2cWrite</Name><Delay>5</Delay><Return>R1</Return>" +
-                "<params><Param><Name>reg</Name><Value>0A</Value><Type>0</Type><Size>1</Size></Param></params>" +
+                "<Function><Name>i2cWrite</Name><Description>a &amp; b</Description><Delay>5</Delay><Return>R1</Return>" +
+                "<params><Param><Name>x&lt;y</Name><Value>0A</Value><Type>0</Type><Size>1</Size></Param></params>" +
                 "</Function></functions>");
             var script = new exec(path);
             Assert.Equal("7", KeyShares.GetValue("FoundationKey"));
@@ -62,6 +63,9 @@ namespace GARVOVAN.Tests
             Assert.StartsWith("<?xml", File.ReadAllText(saved));
             var again = new exec(saved);
             Assert.Equal("S", again.Name);
+            Assert.Equal("Mode < 2", again.Condition);
+            Assert.Equal("a & b", again.funcs[0].Description);
+            Assert.Equal("x<y", again.funcs[0].Params[0].Name);
             Assert.Equal("i2cWrite", again.funcs[0].Name);
             Assert.Equal(5, again.funcs[0].Delay);
             Assert.Equal("R1", again.funcs[0].ReturnValue);

@@ -79,6 +79,21 @@ namespace GARVOVAN.Tests
             main.Tsprogram.PerformClick();
             Assert.Equal(0x0B, Mfunction.USBDEVICE.ChipRegisters[0x10]);
             Assert.Equal(0x01, Mfunction.USBDEVICE.ChipRegisters[0x30]);
+
+            string off = Path.Combine(Mfunction.currentpath, "Scripts", "CipsPowerOff.xml");
+            string script = File.ReadAllText(off);
+            File.WriteAllText(off, "<functions><Function><Name>i2cWrite</Name><params><Param><Value>30</Value></Param><Param><Value>10</Value></Param><Param><Value>00</Value></Param></params></Function></functions>");
+            try
+            {
+                main.Tspower.Checked = true;
+                var shown = Dialogs.Answer(DialogResult.OK, () => main.Tsprogram.PerformClick());
+                Assert.Contains("i2cWrite failed", shown.Single());
+                Assert.False(main.Tspower.Checked);
+            }
+            finally
+            {
+                File.WriteAllText(off, script);
+            }
             Close(main);
         }
 
